@@ -1,4 +1,3 @@
-using GestureRecognition;
 using System.Collections.Generic;
 public partial class SampleGestures_V100{
 	

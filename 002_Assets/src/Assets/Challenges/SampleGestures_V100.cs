@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public class SampleGestures_V100
+public partial class SampleGestures_V100
 {
 	public List<Point2D> getGesture20008_2()
 	{

@@ -1,4 +1,3 @@
-using EvroNia;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using EvroNia;
 using UnityEngine;
 
 

@@ -1,4 +1,3 @@
-using EvroNia;
 using UnityEngine;
 
 public class Boss_shilaimu : MonoBehaviour

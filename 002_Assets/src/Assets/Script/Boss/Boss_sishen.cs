@@ -1,4 +1,3 @@
-using EvroNia;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class SampleGestures_V100
+public partial class SampleGestures_V100
 {
     public List<Point2D> getGesture20001_1()
     {
