@@ -17,7 +17,8 @@ namespace UnityEngine
         public int GetInstanceID() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-        static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed; }
+        // Destroyed objects, and components made with `new` instead of AddComponent, compare equal to null.
+        static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_Destroyed || o is Component c && ReferenceEquals(c.m_GameObject, null); }
         public static implicit operator bool(Object o) { return !IsNull(o); }
         public static bool operator ==(Object a, Object b)
         {

@@ -44,7 +44,7 @@ public class FlyRune : MonoBehaviour {
         ObjectPool.GetInstance().SetObject(particle.name, particle);
         particle = null;
         gameObject.SetActive(false);
-        ObjectPool.GetInstance().SetObject(runeName, gameObject);
+        ObjectPool.GetInstance().SetObject("flyRune3D", gameObject);
     }
 
     private void SetParticle()

@@ -574,7 +574,7 @@ public class Level0Main:LevelMain
 	{
 		hero_select = XmlHelper.GetInstance().useHero;
 		isHaveWeapon = XmlHelper.GetInstance().dic_HeroInfo[hero_select].weapon;
-		bool haveSkill = (XmlHelper.GetInstance().dic_HeroInfo[hero_select].weapon);
+		bool haveSkill = (XmlHelper.GetInstance().dic_HeroInfo[hero_select].skill);
 		//实例化
 		if(hero_select == "archer")
 		{

@@ -683,7 +683,7 @@ public class LevelMain : MonoBehaviour
         {
             XmlHelper.GetInstance().lastDieRune = number;
             XmlHelper.GetInstance().lastRuneDieTimes = 1;
-            XmlHelper.GetInstance().ChangeNodeAttribute("exceptrune", "exceptrune", number.ToString());
+            XmlHelper.GetInstance().ChangeNodeAttribute("lastdierune", "lastdierune", number.ToString());
             XmlHelper.GetInstance().ChangeNodeAttribute("lastrunedietimes", "lastrunedietimes", "1");
         }
 

@@ -1259,7 +1259,6 @@ public class XmlHelper {
 		_golds = 0;
 		_level = 1003;
 		_money = 0;
-		Userid = string.Empty;
 		exceptRune = -1;
 		lastDieRune = 0;//记录下上次死亡时的符文，重玩的时候需要生成这个类型的符文
 		lastRuneDieTimes = 0;//死亡次数，用于次数累加记录，当满足特定次数时问题会变化，若出现类型的符文还是这个类型，则重进当前关卡，直到出现其他类型，再回复

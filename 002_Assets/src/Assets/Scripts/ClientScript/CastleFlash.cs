@@ -21,7 +21,7 @@ public class CastleFlash : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-	
+		DoFlash();
 	}
 	
 	public  void FlashIt()

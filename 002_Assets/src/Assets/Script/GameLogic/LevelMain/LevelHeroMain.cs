@@ -749,7 +749,7 @@ public class LevelHeroMain : MonoBehaviour
                     tg_casterUse.GetComponent<Image>().enabled = false;
                     tg_robotUse.GetComponent<Image>().enabled = true;
                     tg_saberUse.GetComponent<Image>().enabled = true;
-                    tg_archerUse.interactable = false;
+                    tg_casterUse.interactable = false;
                     tg_archerUse.isOn = false;
                     tg_archerUse.interactable = true;
                     tg_robotUse.isOn = false;
@@ -1066,11 +1066,11 @@ public class LevelHeroMain : MonoBehaviour
         {
             if (Application.platform == RuntimePlatform.IPhonePlayer)
             {
-                PayController.GetInstance().Pay(MoneyInfo.gold1.desc, "Main Camera", "Buy_PushuGift_Succ", string.Empty, (int)(MoneyInfo.gold1.money * 10), new System.Action(PayFail));
+                PayController.GetInstance().Pay(MoneyInfo.pushGold.desc, "Main Camera", "Buy_PushuGift_Succ", string.Empty, (int)(MoneyInfo.pushGold.money * 10), new System.Action(PayFail));
             }
             else if (Application.platform == RuntimePlatform.Android)
             {
-                PayController.GetInstance().Pay(MoneyInfo.gold1.desc, MoneyInfo.gold1.money, "Main Camera", "Buy_PushuGift_Succ", string.Empty, new System.Action(PayFail));
+                PayController.GetInstance().Pay(MoneyInfo.pushGold.desc, MoneyInfo.pushGold.money, "Main Camera", "Buy_PushuGift_Succ", string.Empty, new System.Action(PayFail));
             }
             else if (Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.WindowsEditor)
                 Buy_PushuGift_Succ();
@@ -1095,7 +1095,7 @@ public class LevelHeroMain : MonoBehaviour
         StartCoroutine(GoldAnimation(100.0f));
         //关闭窗口
         Bt_ClosePushPenal();
-        QFramework.QSingleton<HttpOp>.Instance.HttpSendBuy(MoneyInfo.gold1.money.ToString(), MSDKtest.Instance.Openid, XmlHelper.GetInstance().Userid);
+        QFramework.QSingleton<HttpOp>.Instance.HttpSendBuy(MoneyInfo.pushGold.money.ToString(), MSDKtest.Instance.Openid, XmlHelper.GetInstance().Userid);
     }
 
     //主页金币动画

@@ -19,6 +19,7 @@ public class LevelSub : LevelMain
     // Awake is called when the script instance is being loaded.
     new void Awake()
     {
+        SetLevelType(TouchDotaConfig.CurLevelType);
         base.Awake();
         TouchDotaConfig.SetCurrentLevel(this);
     }
