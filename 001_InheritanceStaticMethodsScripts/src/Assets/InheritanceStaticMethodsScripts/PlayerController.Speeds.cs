@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public partial class PlayerController : MonoBehaviour
+{
+	public float MoveSpeed = 5f;
+	public float RotateSpeed = 90f;
+}

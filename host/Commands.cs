@@ -1,0 +1,116 @@
+// The typed commands of the host: wait, send, click, draw, key, show, scene, quit.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static class Commands
+{
+    static readonly CultureInfo inv = CultureInfo.InvariantCulture;
+
+    // Runs one command line; false ends the session.
+    public static bool Run(string line)
+    {
+        string[] w = line.Split(new[] { ' ' }, 2);
+        string rest = w.Length > 1 ? w[1].Trim() : "";
+        switch (w[0])
+        {
+            case "wait": EngineHost.Run(float.Parse(rest, inv)); break;
+            case "send":
+                {
+                    string[] p = rest.Split(new[] { ' ' }, 3);
+                    Send(p[0], p[1], p.Length > 2 ? p[2] : null);
+                    break;
+                }
+            case "click": Click(rest); break;
+            case "draw": Draw(rest.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(ParsePoint).ToArray()); break;
+            case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), rest, true)); break;
+            case "show": Console.WriteLine(Show(rest)); break;
+            case "scene": Console.WriteLine("[scene] " + SceneManager.GetActiveScene().name); break;
+            case "quit": return false;
+            default: Console.WriteLine("[host] unknown command: " + w[0]); break;
+        }
+        return true;
+    }
+
+    // The object at a path ("Root/child/..."), active or not, or the first object of that name; else a blank placeholder.
+    public static GameObject Find(string path)
+    {
+        string[] parts = path.Split(new[] { '/' }, 2);
+        foreach (GameObject go in EngineHost.AllObjects().OrderBy(g => g.transform.parent == null ? 0 : 1))
+        {
+            if (go.name != parts[0]) continue;
+            if (parts.Length == 1) return go;
+            Transform t = go.transform.FindExisting(parts[1]);
+            if (t != null) return t.gameObject;
+        }
+        return GameObject.Find(path);
+    }
+
+    static Vector3 ParsePoint(string s)
+    {
+        string[] p = s.Split(',');
+        return new Vector3(float.Parse(p[0], inv), float.Parse(p[1], inv), 0);
+    }
+
+    // What a button wired in the inspector does: SendMessage, the argument converted to the method's parameter type.
+    public static void Send(string objectPath, string method, string arg)
+    {
+        GameObject go = Find(objectPath);
+        object value = null;
+        if (arg != null)
+        {
+            MethodInfo m = go.GetComponents<MonoBehaviour>().SelectMany(c => c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == 1);
+            Type t = m == null ? typeof(string) : m.GetParameters()[0].ParameterType;
+            value = t.IsEnum ? Enum.Parse(t, arg) : Convert.ChangeType(arg, t, inv);
+        }
+        go.SendMessage(method, value);
+        EngineHost.Step();
+    }
+
+    // Presses the Button or Toggle at the path: pointer handlers, then its listeners.
+    public static void Click(string path)
+    {
+        GameObject go = Find(path);
+        if (EventSystem.current != null) EventSystem.current.SetSelectedGameObject(go);
+        var data = new PointerEventData(EventSystem.current) { position = Vector2.zero, pointerPress = go };
+        foreach (var h in go.GetComponents<IPointerDownHandler>()) h.OnPointerDown(data);
+        foreach (var h in go.GetComponents<IPointerUpHandler>()) h.OnPointerUp(data);
+        foreach (var h in go.GetComponents<IPointerClickHandler>()) h.OnPointerClick(data);
+        Toggle toggle = go.GetComponents<Toggle>().FirstOrDefault();
+        Button button = go.GetComponents<Button>().FirstOrDefault();
+        if (toggle != null && toggle.interactable) toggle.isOn = !toggle.isOn;
+        else if (button != null && button.interactable) button.onClick.Invoke();
+        EngineHost.Step();
+    }
+
+    // One finger stroke in screen pixels, one point a frame.
+    public static void Draw(Vector3[] points)
+    {
+        foreach (Vector3 p in points) { Input.SetMouse(p, true); EngineHost.Step(); }
+        Input.SetMouse(points[points.Length - 1], false);
+        EngineHost.Step();
+    }
+
+    public static void Key(KeyCode key)
+    {
+        Input.SetKey(key, true); EngineHost.Step();
+        Input.SetKey(key, false); EngineHost.Step();
+    }
+
+    public static string Show(string path)
+    {
+        GameObject go = Find(path);
+        string s = "[show] " + path + ": active=" + go.activeInHierarchy + " position=" + go.transform.position.ToString() + " local=" + go.transform.localPosition.ToString();
+        foreach (Text t in go.GetComponents<Text>()) s += " text=\"" + t.text + "\"";
+        foreach (Image i in go.GetComponents<Image>()) s += " image=" + (i.sprite != null ? i.sprite.name : "none") + " enabled=" + i.enabled;
+        foreach (Toggle t in go.GetComponents<Toggle>()) s += " toggle=" + t.isOn + " interactable=" + t.interactable;
+        foreach (Slider sl in go.GetComponents<Slider>()) s += " slider=" + sl.value.ToString(inv);
+        return s;
+    }
+}
