@@ -33,7 +33,12 @@ namespace UnityEngine
 
         public static void Reset(string persistentDataPath, RuntimePlatform platform = RuntimePlatform.Android)
         {
-            foreach (GameObject r in roots.ToArray()) r.m_Destroyed = true;
+            foreach (GameObject r in roots.ToArray())
+                foreach (GameObject g in r.transform.SelfAndDescendants())
+                {
+                    g.m_Destroyed = true;
+                    foreach (Component c in g.m_Components) c.m_Destroyed = true;
+                }
             roots.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); pending.Clear(); sceneOps.Clear();
             Exceptions.Clear();
             batch = 0; pendingScene = null; activeScene = ""; frameCount = 0; QuitRequested = false;

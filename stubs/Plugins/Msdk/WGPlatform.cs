@@ -1,0 +1,137 @@
+// Stand-in for Tencent MSDK's WGPlatform: signs in to a local account of the asked platform and answers shares as done, through MsdkEvent on a later frame.
+using PluginStandIns;
+
+namespace Msdk
+{
+    public class WGPlatform
+    {
+        // The local player's id; open ids are "qq_" / "wx_" / "yk_" + this.
+        public static string LocalId = "localplayer";
+
+        // WGGetLoginRecord's flag when nobody is logged in (not Succ).
+        const int NoRecordFlag = -1;
+
+        static readonly WGPlatform instance = new WGPlatform();
+
+        public static WGPlatform Instance
+        {
+            get { return instance; }
+        }
+
+        public void Init()
+        {
+        }
+
+        public void WGSetPermission(int permissions)
+        {
+        }
+
+        // Answers through MsdkEvent.LoginEvent with an account of that platform.
+        public void WGLogin(ePlatform platform)
+        {
+            if (platform == ePlatform.ePlatform_None)
+            {
+                // No platform chosen: nobody to sign in.
+                PluginAnswers.Later(() => MsdkEvent.Instance.RaiseLogin(Nobody()));
+                return;
+            }
+            LoginRet ret = MakeAccount(platform);
+            PluginAnswers.Current.loginRecord = ret;
+            PluginAnswers.Later(() => MsdkEvent.Instance.RaiseLogin(Copy(ret)));
+        }
+
+        public void WGQrCodeLogin(ePlatform platform)
+        {
+            WGLogin(platform);
+        }
+
+        public void WGLogout()
+        {
+            PluginAnswers.Current.loginRecord = null;
+        }
+
+        // The logged-in account; when nobody is, a record with flag != Succ, platform None and an empty open id.
+        public LoginRet WGGetLoginRecord()
+        {
+            LoginRet record = PluginAnswers.Current.loginRecord;
+            if (record != null)
+                return Copy(record);
+            return Nobody();
+        }
+
+        static LoginRet Nobody()
+        {
+            LoginRet none = new LoginRet();
+            none.flag = NoRecordFlag;
+            none.platform = (int)ePlatform.ePlatform_None;
+            return none;
+        }
+
+        // There is no other account waiting (no wake-up), so there is nothing to switch to.
+        public bool WGSwitchUser(bool flag)
+        {
+            return false;
+        }
+
+        public bool WGIsPlatformInstalled(ePlatform platform)
+        {
+            return true;
+        }
+
+        public void WGSendToQQWithPhoto(eQQScene scene, string imgFilePath)
+        {
+            AnswerShare(ePlatform.ePlatform_QQ);
+        }
+
+        public void WGSendToWeixinWithPhoto(eWechatScene scene, string mediaTagName, byte[] imgData, int imgDataLen,
+            string messageExt, string messageAction)
+        {
+            AnswerShare(ePlatform.ePlatform_Weixin);
+        }
+
+        static void AnswerShare(ePlatform platform)
+        {
+            ShareRet ret = new ShareRet();
+            ret.flag = (int)eFlag.Succ;
+            ret.platform = (int)platform;
+            PluginAnswers.Later(() => MsdkEvent.Instance.RaiseShare(ret));
+        }
+
+        static LoginRet MakeAccount(ePlatform platform)
+        {
+            string prefix;
+            switch (platform)
+            {
+                case ePlatform.ePlatform_QQ: prefix = "qq"; break;
+                case ePlatform.ePlatform_Weixin: prefix = "wx"; break;
+                default: prefix = "yk"; break;
+            }
+            LoginRet ret = new LoginRet();
+            ret.flag = (int)eFlag.Succ;
+            ret.platform = (int)platform;
+            ret.open_id = prefix + "_" + LocalId;
+            ret.user_id = ret.open_id;
+            ret.pf = prefix + "-android-local";
+            ret.pf_key = prefix + "_pfkey_" + LocalId;
+            if (platform == ePlatform.ePlatform_QQ)
+                ret.token[(int)eTokenType.eToken_QQ_Access] = "qq_access_" + LocalId;
+            else if (platform == ePlatform.ePlatform_Weixin)
+                ret.token[(int)eTokenType.eToken_WX_AccessToken] = "wx_access_" + LocalId;
+            return ret;
+        }
+
+        static LoginRet Copy(LoginRet r)
+        {
+            LoginRet c = new LoginRet();
+            c.flag = r.flag;
+            c.platform = r.platform;
+            c.open_id = r.open_id;
+            c.user_id = r.user_id;
+            c.pf = r.pf;
+            c.pf_key = r.pf_key;
+            foreach (var kv in r.token)
+                c.token[kv.Key] = kv.Value;
+            return c;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for Tencent MSDK's WakeupRet: what a launch from QQ / WeChat reports (the stand-in never launches the game that way).
+namespace Msdk
+{
+    public class WakeupRet
+    {
+        public int flag;
+        public string desc = string.Empty;
+        public int platform;
+        public string open_id = string.Empty;
+        public string messageExt = string.Empty;
+    }
+}

@@ -1,0 +1,60 @@
+// Stand-in helper with no counterpart in the real plug-ins: a kept object that delivers the SDK stand-ins' answers on a later frame, as native callbacks reach Unity after the call has returned; it also holds the stand-ins' per-world state.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace PluginStandIns
+{
+    internal sealed class PluginAnswers : MonoBehaviour
+    {
+        static PluginAnswers current;
+
+        readonly List<Action> pending = new List<Action>();
+
+        // Tencent MSDK state of this world.
+        internal Msdk.MsdkEvent msdkEvent;
+        internal Msdk.LoginRet loginRecord;
+
+        internal static PluginAnswers Current
+        {
+            get
+            {
+                // The object goes with its world (EngineHost.Reset destroys the roots).
+                if (current == null || current.gameObject == null)
+                {
+                    GameObject obj = new GameObject("PluginAnswers");
+                    DontDestroyOnLoad(obj);
+                    current = obj.AddComponent<PluginAnswers>();
+                }
+                return current;
+            }
+        }
+
+        // Runs the answer in the frame after the call (in this frame's Update pass when it has not yet come).
+        internal static void Later(Action answer)
+        {
+            Current.pending.Add(answer);
+        }
+
+        void Update()
+        {
+            if (pending.Count == 0)
+                return;
+            Action[] batch = pending.ToArray();
+            pending.Clear();
+            for (int i = 0; i < batch.Length; i++)
+            {
+                try
+                {
+                    batch[i]();
+                }
+                catch
+                {
+                    // The answers after a failing one still come, on the next frame.
+                    pending.InsertRange(0, new ArraySegment<Action>(batch, i + 1, batch.Length - i - 1));
+                    throw;
+                }
+            }
+        }
+    }
+}
