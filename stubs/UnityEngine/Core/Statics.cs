@@ -136,6 +136,7 @@ namespace UnityEngine
         public bool orthographic { get; set; } = true;
         public float fieldOfView { get; set; } = 60f;
         public float depth { get; set; }
+        public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public Color backgroundColor { get; set; }
         public int cullingMask { get; set; } = -1;
         public int pixelWidth { get { return Screen.width; } }

@@ -1,0 +1,32 @@
+// Stand-in for Unity's EventSystem: holds the selected object; a scene without one gets a placeholder on first use.
+namespace UnityEngine.EventSystems
+{
+    public partial class EventSystem : UIBehaviour
+    {
+        static EventSystem s_Current;
+        GameObject m_Selected;
+
+        public static EventSystem current
+        {
+            get
+            {
+                if (s_Current == null) s_Current = FindObjectOfType<EventSystem>();
+                if (s_Current == null) s_Current = new GameObject("EventSystem").AddComponent<EventSystem>();
+                return s_Current;
+            }
+            set { s_Current = value; }
+        }
+
+        public GameObject currentSelectedGameObject { get { return m_Selected; } }
+        public bool alreadySelecting { get; private set; }
+
+        public void SetSelectedGameObject(GameObject selected) { SetSelectedGameObject(selected, null); }
+        public void SetSelectedGameObject(GameObject selected, BaseEventData pointer)
+        {
+            if (alreadySelecting) return;
+            alreadySelecting = true;
+            m_Selected = selected;
+            alreadySelecting = false;
+        }
+    }
+}

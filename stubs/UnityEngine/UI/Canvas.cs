@@ -1,0 +1,9 @@
+// Stand-in for Unity's Canvas: holds its render settings.
+namespace UnityEngine
+{
+    public sealed partial class Canvas : Behaviour
+    {
+        public float planeDistance { get; set; } = 100f;
+        public int sortingOrder { get; set; }
+    }
+}
