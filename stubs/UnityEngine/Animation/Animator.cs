@@ -1,4 +1,4 @@
-// Stand-in for Unity's Animator: holds parameters and the last played state (or the state the host maps a trigger to); normalizedTime runs 1 per game second.
+// Stand-in for Unity's Animator: holds parameters and the last played state (the state a trigger leads to: mapped by the host or a prefab, else the trigger's own name); normalizedTime runs 1 per game second.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -39,7 +39,8 @@ namespace UnityEngine
             m_Normalized = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime;
         }
 
-        void Enter(string parameter) { string state; if (stateOnTrigger.TryGetValue(parameter, out state)) Play(state); }
+        // A trigger or bool leads to the state the host or prefab maps it to, else to the state of its own name.
+        void Enter(string parameter) { string state; Play(stateOnTrigger.TryGetValue(parameter, out state) ? state : parameter); }
 
         public void Update(float deltaTime) { Advance(); m_Normalized += deltaTime * m_Speed; }
 

@@ -289,6 +289,8 @@ namespace UnityEngine
                 return target.m_Components.FirstOrDefault(x => t.IsInstanceOfType(x)) ?? target.AddComponentInternal(t, true);
             }
             if (t == typeof(string)) return value;
+            if (t == typeof(Dictionary<string, string>))
+                return value.Split(',').Select(p => p.Split('>')).ToDictionary(p => p[0].Trim(), p => p[1].Trim());
             if (t == typeof(bool)) return bool.Parse(value);
             if (t.IsEnum) return Enum.Parse(t, value);
             if (t == typeof(Vector3) || t == typeof(Vector2))
