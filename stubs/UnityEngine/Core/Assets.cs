@@ -60,8 +60,7 @@ namespace UnityEngine
                     o = new TextAsset(File.ReadAllText(file)); break;
                 case ".prefab": o = Prefab.Load(file); break;
                 case ".png": case ".jpg":
-                    var tex = new Texture2D(1, 1) { name = name };
-                    o = wanted == typeof(Sprite) ? new Sprite { texture = tex } : (Object)tex; break;
+                    o = wanted == typeof(Sprite) ? new Sprite { texture = (Texture2D)Load(file, typeof(Texture2D)) } : (Object)new Texture2D(1, 1); break;
                 case ".wav": case ".mp3": case ".ogg": o = new AudioClip(); break;
                 case ".manifest":
                     var m = new AssetBundleManifest();
@@ -79,13 +78,8 @@ namespace UnityEngine
         }
 
         internal static bool Fits(Object o, Type t) { return t == null || t.IsInstanceOfType(o); }
-        internal static bool Offers(string file, Type t)
-        {
-            if (t == null || t == typeof(Object)) return true;
-            string ext = Path.GetExtension(file).ToLowerInvariant();
-            if (t == typeof(Sprite)) return ext == ".png" || ext == ".jpg";
-            return true;
-        }
+        internal static bool IsPicture(string file) { string ext = Path.GetExtension(file).ToLowerInvariant(); return ext == ".png" || ext == ".jpg"; }
+        internal static bool Offers(string file, Type t) { return t != typeof(Sprite) || IsPicture(file); }
 
         // Finds <dir>/<relative path>.<any extension>, each part of the path case-insensitive.
         internal static string Find(string dir, string relative)
@@ -165,7 +159,11 @@ namespace UnityEngine
         public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).Cast<T>().ToArray(); }
         public Object[] LoadAllAssets(Type type)
         {
-            return Files().Where(f => AssetFiles.Offers(f, type)).Select(f => AssetFiles.Load(f, type)).Where(o => o != null && AssetFiles.Fits(o, type)).ToArray();
+            // A picture is a texture, and also a sprite where any asset is asked for, as Unity's sprite textures are.
+            bool any = type == null || type == typeof(Object);
+            return Files().Where(f => AssetFiles.Offers(f, type))
+                .SelectMany(f => any && AssetFiles.IsPicture(f) ? new[] { AssetFiles.Load(f, typeof(Texture2D)), AssetFiles.Load(f, typeof(Sprite)) } : new[] { AssetFiles.Load(f, type) })
+                .Where(o => o != null && AssetFiles.Fits(o, type)).ToArray();
         }
         public AssetBundleRequest LoadAllAssetsAsync(Type type)
         {

@@ -1,0 +1,126 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// 符文（怪物头上的泡泡），挂在怪物的 Quad0 上，Monster 克隆 Quad0 生成每个符文
+/// </summary>
+public class Rune : MonoBehaviour {
+
+    private string runeType;         //符文ID，与手势识别结果相同，如 "10003"
+    private Texture runeTexture;     //符文贴图
+    private bool isLock = false;     //锁住的符文不能被攻击
+    private bool isDestroy = false;  //已被打碎
+    private bool isSpecialRune = false;  //特殊符文（绿色）
+    private bool isCanRotation = false;  //解锁时翻转显示
+    private Vector2 pos = Vector2.zero;  //在怪物头上排列的格子坐标
+
+    public string RuneType
+    {
+        get { return runeType; }
+        set { runeType = value; }
+    }
+
+    public Texture RuneTexture
+    {
+        get { return runeTexture; }
+        set { runeTexture = value; }
+    }
+
+    public bool IsLock
+    {
+        get { return isLock; }
+        set { isLock = value; }
+    }
+
+    public bool IsDestroy
+    {
+        get { return isDestroy; }
+        set { isDestroy = value; }
+    }
+
+    public bool IsSpecialRune
+    {
+        get { return isSpecialRune; }
+        set { isSpecialRune = value; }
+    }
+
+    public bool IsCanRotation
+    {
+        get { return isCanRotation; }
+        set { isCanRotation = value; }
+    }
+
+    public Vector2 Pos
+    {
+        get { return pos; }
+        set { pos = value; }
+    }
+
+    /// <summary>
+    /// 按符文ID和排列算法取贴图，生成一个普通符文
+    /// </summary>
+    /// <param name="runeName">符文ID，如 "10003"</param>
+    /// <param name="method">怪物的符文排列算法 1-5</param>
+    /// <returns>找到贴图返回 true</returns>
+    public bool CreateNormalRune(string runeName, int method)
+    {
+        Texture tex = GetRuneTexture(runeName, method);
+        if (tex == null)
+        {
+            Debug.LogWarning("Rune texture not found: " + runeName + " method " + method);
+            return false;
+        }
+        runeType = runeName;
+        runeTexture = tex;
+        isLock = false;
+        isDestroy = false;
+        isSpecialRune = false;
+        isCanRotation = false;
+        pos = Vector2.zero;
+        return true;
+    }
+
+    /// <summary>
+    /// 打碎符文：隐藏
+    /// </summary>
+    public void DestroyRune()
+    {
+        isDestroy = true;
+        gameObject.SetActive(false);
+    }
+
+    //贴图在 GameResourse.dicRuneMehtod1..4（AssetBundle method1ab..method4ab），其余算法用 method1 的贴图
+    //贴图名为符文ID（"10003"），或按算法编号（算法4的 "40003"，同锁贴图 "40015" 的编号）
+    private Texture GetRuneTexture(string runeName, int method)
+    {
+        if (string.IsNullOrEmpty(runeName))
+            return null;
+        GameResourse res = GameResourse.GetInstance();
+        Dictionary<string, Texture> dic;
+        switch (method)
+        {
+            case 2:
+                dic = res.dicRuneMehtod2;
+                break;
+            case 3:
+                dic = res.dicRuneMehtod3;
+                break;
+            case 4:
+                dic = res.dicRuneMehtod4;
+                break;
+            default:
+                dic = res.dicRuneMehtod1;
+                method = 1;
+                break;
+        }
+        Texture tex;
+        if (dic.TryGetValue(runeName, out tex) && tex != null)
+            return tex;
+        if (runeName.Length == 5 && runeName[0] == '1')
+        {
+            if (dic.TryGetValue(method.ToString() + runeName.Substring(1), out tex) && tex != null)
+                return tex;
+        }
+        return null;
+    }
+}
