@@ -9,6 +9,9 @@ using System.Reflection;
 /// any other stroke by the $1 Unistroke Recognizer (Wobbrock, Wilson, Li 2007)
 /// against the SampleGestures_V100 templates, named by the template ID ("10003").
 /// Points are screen pixels with y growing up, as Input.mousePosition and the templates.
+/// Orientation counts (10005 "Z" and 10008 are the same figure turned by 90 degrees): after the scaling
+/// the points are turned back from the indicative angle, so only the +-45 degree search forgives rotation
+/// (the bounded rotation invariance of $N, by the same authors).
 /// </summary>
 public class DCGesture : MonoBehaviour {
 
@@ -19,15 +22,15 @@ public class DCGesture : MonoBehaviour {
 	public const double SquareSize = 250.0;
 	public const double AngleRange = 45.0 * Math.PI / 180.0;
 	public const double AnglePrecision = 2.0 * Math.PI / 180.0;
+	public const bool BoundedRotation = true;
 	//a thin stroke keeps at least this aspect ratio when scaled to the square (a line has no width to scale)
 	public const double MinAspect = 0.3;
 	static readonly double Phi = 0.5 * (-1.0 + Math.Sqrt(5.0));
 	static readonly double HalfDiagonal = 0.5 * Math.Sqrt(SquareSize * SquareSize + SquareSize * SquareSize);
 
-	//straight line: every point within lineTolerance * length of the segment first->last,
-	//and the path no longer than lineMaxPathRatio * length
+	//straight line: every point within LineTolerance * length of the segment first->last,
+	//and never going back along it by more than LineTolerance * length
 	public const double LineTolerance = 0.12;
-	public const double LineMaxPathRatio = 1.2;
 
 	//a stroke shorter than this part of the screen height is a tap
 	public float minStrokeRatio = 0.05f;
@@ -206,13 +209,19 @@ public class DCGesture : MonoBehaviour {
 		double length = Distance(a, b);
 		if (length <= 0)
 			return false;
-		if (PathLength(points) > length * LineMaxPathRatio)
-			return false;
 		double tolerance = length * LineTolerance;
+		double dirX = (b.x - a.x) / length;
+		double dirY = (b.y - a.y) / length;
+		double farthest = 0;
 		for (int i = 1; i < points.Count - 1; i++)
 		{
 			if (DistanceToSegment(points[i], a, b) > tolerance)
 				return false;
+			//来回划不算直线
+			double along = (points[i].x - a.x) * dirX + (points[i].y - a.y) * dirY;
+			if (along < farthest - tolerance)
+				return false;
+			farthest = Math.Max(farthest, along);
 		}
 		return true;
 	}
@@ -294,6 +303,17 @@ public class DCGesture : MonoBehaviour {
 			t.Name = method.Name;
 			t.Points = Normalize(points);
 			list.Add(t);
+			if (IsStraight(points))
+			{
+				//直线两个方向都算
+				List<Point2D> reversed = new List<Point2D>(points);
+				reversed.Reverse();
+				Template r = new Template();
+				r.ID = id;
+				r.Name = method.Name + " reversed";
+				r.Points = Normalize(reversed);
+				list.Add(r);
+			}
 		}
 		templates = list;
 	}
@@ -311,8 +331,11 @@ public class DCGesture : MonoBehaviour {
 	public static List<Point2D> Normalize(List<Point2D> points)
 	{
 		List<Point2D> result = Resample(points, NumPoints);
-		result = RotateBy(result, -IndicativeAngle(result));
+		double radians = IndicativeAngle(result);
+		result = RotateBy(result, -radians);
 		result = ScaleTo(result, SquareSize);
+		if (BoundedRotation)
+			result = RotateBy(result, radians);
 		result = TranslateTo(result, new Point2D(0, 0));
 		return result;
 	}

@@ -64,6 +64,10 @@ public class Rune : MonoBehaviour {
     /// <returns>找到贴图返回 true</returns>
     public bool CreateNormalRune(string runeName, int method)
     {
+        //符文表和剧情关卡也用 1-14 表示符文 10001-10014
+        int id;
+        if (int.TryParse(runeName, out id) && id < 10000)
+            runeName = (10000 + id).ToString();
         Texture tex = GetRuneTexture(runeName, method);
         if (tex == null)
         {
@@ -89,8 +93,7 @@ public class Rune : MonoBehaviour {
         gameObject.SetActive(false);
     }
 
-    //贴图在 GameResourse.dicRuneMehtod1..4（AssetBundle method1ab..method4ab），其余算法用 method1 的贴图
-    //贴图名为符文ID（"10003"），或按算法编号（算法4的 "40003"，同锁贴图 "40015" 的编号）
+    //贴图在 GameResourse.dicRuneMehtod1..4（AssetBundle method1ab..method4ab），以符文ID为名，其余算法用 method1 的贴图
     private Texture GetRuneTexture(string runeName, int method)
     {
         if (string.IsNullOrEmpty(runeName))
@@ -110,17 +113,11 @@ public class Rune : MonoBehaviour {
                 break;
             default:
                 dic = res.dicRuneMehtod1;
-                method = 1;
                 break;
         }
         Texture tex;
-        if (dic.TryGetValue(runeName, out tex) && tex != null)
+        if (dic.TryGetValue(runeName, out tex))
             return tex;
-        if (runeName.Length == 5 && runeName[0] == '1')
-        {
-            if (dic.TryGetValue(method.ToString() + runeName.Substring(1), out tex) && tex != null)
-                return tex;
-        }
         return null;
     }
 }
