@@ -22,8 +22,11 @@ public static class Commands
             case "wait": EngineHost.Run(float.Parse(rest, inv)); break;
             case "send":
                 {
-                    string[] p = rest.Split(new[] { ' ' }, 3);
-                    Send(p[0], p[1], p.Length > 2 ? p[2] : null);
+                    // The object's name may be quoted: send "Main Camera" Bt_Achievement
+                    int q = rest.StartsWith("\"") ? rest.IndexOf('"', 1) : -1;
+                    string obj = q > 0 ? rest.Substring(1, q - 1) : rest.Split(' ')[0];
+                    string[] p = rest.Substring(q > 0 ? q + 1 : obj.Length).Trim().Split(new[] { ' ' }, 2);
+                    Send(obj, p[0], p.Length > 1 ? p[1] : null);
                     break;
                 }
             case "click": Click(rest); break;

@@ -46,6 +46,7 @@ namespace UnityEngine
             Application.persistentDataPath = persistentDataPath;
             Application.platform = platform;
             PlayerPrefs.Reset();
+            Social.Reset();
         }
 
         public static void LoadScene(string name)
@@ -89,6 +90,7 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in Live(true)) Message(mb, "OnGUI");
             RunCoroutines(true);
             RunDestroys();
+            Networking.UnityWebRequest.Deliver();
             foreach (AsyncOperation op in sceneOps.ToArray())
             {
                 if (!op.allowSceneActivation) continue;
