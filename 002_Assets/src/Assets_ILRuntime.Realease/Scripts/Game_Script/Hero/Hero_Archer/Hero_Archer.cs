@@ -12,7 +12,6 @@ public class Hero_Archer : Hero
     //箭雨  波数 间隔
     private int arrowRainWave;
     private float arrowRainDeltaTime;
-    private float arrowFallSpeed;
 
     protected override void Awake()
     {
@@ -22,7 +21,6 @@ public class Hero_Archer : Hero
         ControlSkillKeepTime = 1f;
         arrowRainWave = 5;
         arrowRainDeltaTime = 0.4f;
-        arrowFallSpeed = 8f;
     }
 
     public override void NormalAttack(GameObject target)
@@ -64,7 +62,7 @@ public class Hero_Archer : Hero
     }
 
     /// <summary>
-    /// 箭雨：每波 在每个屏幕内的怪物上方落一支箭(算上怪物移动)，另加一支随机的
+    /// 箭雨：每波 在每个屏幕内的怪物上方落一支箭，另加一支随机的
     /// </summary>
     IEnumerator ArrowRain()
     {
@@ -78,9 +76,7 @@ public class Hero_Archer : Hero
                 if (IsCanBeAttacked(monsterList[i]))
                 {
                     Vector3 monPos = monsterList[i].CenterPosition.transform.position;
-                    float t = Mathf.Abs(topY - monPos.y) / arrowFallSpeed;
-                    Vector3 pos = new Vector3(monPos.x - monsterList[i].MonsterSpeed * t, topY, monPos.z);
-                    CreateArrow(pos);
+                    CreateArrow(new Vector3(monPos.x, topY, monPos.z));
                 }
             }
             float x = Random.Range(level.screenRangeUseMin.x, level.screenRangeMax.x);

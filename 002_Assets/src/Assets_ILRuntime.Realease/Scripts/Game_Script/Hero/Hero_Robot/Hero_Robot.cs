@@ -8,16 +8,12 @@ using UnityEngine;
 /// </summary>
 public class Hero_Robot : Hero
 {
-    //与 Robot_ji 的移动速度一样
-    private float jiSpeed;
-
     protected override void Awake()
     {
         base.Awake();
         heroName = "robot";
-        DamageSkillKeepTime = 2f;
+        DamageSkillKeepTime = 5f;
         ControlSkillKeepTime = 2f;
-        jiSpeed = 2f;
     }
 
     public override void NormalAttack(GameObject target)
@@ -50,19 +46,10 @@ public class Hero_Robot : Hero
         {
             if (IsCanBeAttacked(monsterList[i]))
             {
-                //落点：怪物迎面走来 导弹到达时的位置
-                Vector3 monPos = monsterList[i].CenterPosition.transform.position;
-                float t = Vector3.Distance(transform.position, monPos) / jiSpeed;
-                Vector3 targetPos = new Vector3(monPos.x - monsterList[i].MonsterSpeed * t, monPos.y, monPos.z);
-                if (targetPos.x < transform.position.x)
-                {
-                    targetPos = monPos;
-                }
-
                 GameObject obj = ObjectPool.GetInstance().GetObject("robot_ji", transform.position, Quaternion.identity, ObjectPool.PrefabType.Effect);
                 Robot_ji ji = obj.GetComponent<Robot_ji>();
                 ji.hero_Robot = this;
-                ji.targetPos = targetPos;
+                ji.targetPos = monsterList[i].CenterPosition.transform.position;
                 obj.SetActive(true);
             }
         }
