@@ -76,7 +76,7 @@ public static class Commands
         EngineHost.Step();
     }
 
-    // Presses the Button or Toggle at the path: pointer handlers, then its listeners.
+    // Presses the Button or Toggle at the path: its pointer handlers (a Button or Toggle answers the click itself).
     public static void Click(string path)
     {
         GameObject go = Find(path);
@@ -85,10 +85,6 @@ public static class Commands
         foreach (var h in go.GetComponents<IPointerDownHandler>()) h.OnPointerDown(data);
         foreach (var h in go.GetComponents<IPointerUpHandler>()) h.OnPointerUp(data);
         foreach (var h in go.GetComponents<IPointerClickHandler>()) h.OnPointerClick(data);
-        Toggle toggle = go.GetComponents<Toggle>().FirstOrDefault();
-        Button button = go.GetComponents<Button>().FirstOrDefault();
-        if (toggle != null && toggle.interactable) toggle.isOn = !toggle.isOn;
-        else if (button != null && button.interactable) button.onClick.Invoke();
         EngineHost.Step();
     }
 

@@ -12,16 +12,18 @@ public static class Program
     {
         string save = Path.Combine(Path.GetTempPath(), "touchdota-save");
         RuntimePlatform platform = RuntimePlatform.Android;
+        string scene = "LevelEnter";
         for (int i = 0; i + 1 < args.Length; i += 2)
         {
             if (args[i] == "--save") save = args[i + 1];
+            else if (args[i] == "--scene") scene = args[i + 1];
             else if (args[i] == "--platform") platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), args[i + 1]);
         }
         Directory.CreateDirectory(save);
         SceneTable.Register();
         EngineHost.Reset(Path.GetFullPath(save), platform);
         EngineHost.SceneLoaded += name => Console.WriteLine("[scene] " + name);
-        EngineHost.LoadScene("LevelEnter");
+        EngineHost.LoadScene(scene);
         string line;
         while (!EngineHost.QuitRequested && (line = Console.ReadLine()) != null)
         {

@@ -1,0 +1,163 @@
+// The battle scenes Level0..Level9, LevelDay and LevelNight: what Unity's scene files held for LevelMain and its
+// subclasses (names, tags, scripts, the panels' starting states and the inspector references). No layouts, no art.
+// World units: the camera at the origin sees x -8.9..8.9, y -5..5; monsters come in at x 8.5 (tables) and walk left.
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class SceneTable
+{
+    static void RegisterLevels()
+    {
+        EngineHost.Scenes["Level0"] = () => Level<Level0Main>(false);
+        EngineHost.Scenes["Level1"] = () =>
+        {
+            Level1Main level = Level<Level1Main>(true);
+            level.drawGesture = ((LevelMain)level).drawGesture;
+            level.textParent = Root("Canvas_Guide/textParent");
+            Root("Canvas_Guide/ui_finger");
+        };
+        EngineHost.Scenes["Level2"] = () => Level<Level2Main>(false);
+        EngineHost.Scenes["Level3"] = () => Level<Level3Main>(true);
+        EngineHost.Scenes["Level4"] = () => Level<Level4Main>(true);
+        EngineHost.Scenes["Level5"] = () => Level<Level5Main>(false);
+        EngineHost.Scenes["Level6"] = () => Level<Level6Main>(true);
+        EngineHost.Scenes["Level7"] = () => Level<Level7Main>(false);
+        EngineHost.Scenes["Level8"] = () => Level<Level8Main>(true);
+        EngineHost.Scenes["Level9"] = () => Level<Level9Main>(false);
+        EngineHost.Scenes["LevelDay"] = () => Level<LevelSub>(false);
+        EngineHost.Scenes["LevelNight"] = () => Level<LevelSub>(true);
+    }
+
+    static T Level<T>(bool night) where T : LevelMain
+    {
+        // where monsters come from (x and y come from the tables, z from these)
+        Root("EnemyHouse_sky").transform.position = new Vector3(8.5f, 2.5f, 11f);
+        Root("EnemyHouse_land").transform.position = new Vector3(8.5f, -1f, 10f);
+        Root("EnemyHouse_sea").transform.position = new Vector3(8.5f, -3f, 9f);
+
+        // the castle (Animator "Skill") on the left; its model flashes when hit
+        Root("Castle", "Castle").transform.position = new Vector3(-7.5f, -1f, 10f);
+        GameObject model = Root("Castle/model_castle");
+        model.AddComponent<Animator>();
+        string time = night ? "night" : "day";
+        Material[] materials = new Material[5];
+        for (int i = 0; i < materials.Length; i++) materials[i] = new Material((Shader)null) { name = "model_castle_" + (i + 1) + "_" + time };
+        model.AddComponent<SkinnedMeshRenderer>().sharedMaterials = materials;
+
+        // the player: a trigger across every lane in front of the castle that the monsters walk into
+        GameObject player = Root("Player", "Player");
+        player.transform.position = new Vector3(-6f, 0f, 10f);
+        BoxCollider gate = player.AddComponent<BoxCollider>();
+        gate.isTrigger = true;
+        gate.size = new Vector3(1f, 12f, 10f);
+        player.AddComponent<GamePlayer>();
+
+        Root("HeroPos", "HeroPos").transform.position = new Vector3(-6.5f, -1f, 10f);
+        Root("Environment", "Environment");
+        Root("Environment/RestPos").transform.position = new Vector3(-10f, -1f, 10f);
+        Root("Environment/AidPos").transform.position = new Vector3(-5f, -1f, 10f);
+        Root("Environment/model_castle_day").SetActive(!night);
+        Root("Environment/model_castle_night").SetActive(night);
+        Root("Lights", "Lights");
+        Root("Lights/Lights_day").SetActive(!night);
+        Root("Lights/Lights_night").SetActive(night);
+
+        // the level-1003 tutorial hand (and Level1's), shown by code
+        GameObject hand = Root("drawGesture");
+        hand.AddComponent<Animator>();
+        hand.AddComponent<GestrueController>();
+        hand.SetActive(false);
+
+        Root("DCGesture").AddComponent<DCGesture>();
+        Canvas();
+
+        GameObject camera = Root("Main Camera", "MainCamera");
+        camera.AddComponent<Camera>();
+        camera.AddComponent<AudioSource>();
+        camera.AddComponent<ScreenShake>();
+        camera.AddComponent<CastleFlash>().CastleGO = model;
+        T level = camera.AddComponent<T>();
+        level.drawGesture = hand;
+        level.levelProcess = Percent("Canvas/GamePlaying/levelProcess");
+
+        // the buttons wired to the level in the inspector
+        Wire("Canvas/GamePlaying/Penal_Pause/Bt_Pause", level.Bt_Pause);
+        Wire("Canvas/GamePlaying/Penal_Pause/blackMask/root_pause/countinue", level.Bt_Pause);
+        Wire("Canvas/GamePlaying/Penal_Pause/blackMask/root_pause/back", level.Bt_Pause_Back);
+        foreach (string panel in new[] { "Canvas/FailPanel", "Canvas/WinPanelBg" })
+        {
+            Wire(panel + "/bt_back", level.Bt_Back);
+            Wire(panel + "/heroButton", level.Bt_Hero);
+            Wire(panel + "/shopButton", level.Bt_Shop);
+        }
+        Wire("Canvas/FailPanel/bt/againButton", level.Bt_Again);
+        Wire("Canvas/WinPanelBg/bt/nextLevelButton", level.Bt_Next);
+        return level;
+    }
+
+    static void Wire(string path, UnityEngine.Events.UnityAction action) { Add<Button>(path).onClick.AddListener(action); }
+
+    // the progress bars count 0..100
+    static Slider Percent(string path)
+    {
+        Slider slider = Add<Slider>(path);
+        slider.maxValue = 100f;
+        return slider;
+    }
+
+    static void Canvas()
+    {
+        GameObject canvas = Root("Canvas", "Canvas");
+        canvas.AddComponent<Canvas>();
+        canvas.AddComponent<AudioSource>();
+
+        // playing: boss banner hidden, three stars shown, pause mask hidden
+        Add<Animator>("Canvas/GamePlaying/BossComing").gameObject.SetActive(false);
+        Add<Image>("Canvas/GamePlaying/SkillIcon/Skill_Damage");
+        Add<Image>("Canvas/GamePlaying/SkillIcon/Skill_Controll");
+        for (int i = 1; i <= 3; i++) Root("Canvas/GamePlaying/levelstar/star" + i);
+        Root("Canvas/GamePlaying/Penal_Pause/blackMask").SetActive(false);
+        Add<Image>("Canvas/GamePlaying/Gold");
+        Add<Text>("Canvas/GamePlaying/Gold/Text");
+        Add<Text>("Canvas/GamePlaying/Score/Text");
+
+        // the debug HUD whose rune text LevelMain.GetRune writes
+        Level_1_UI hud = Add<Level_1_UI>("Canvas/Level_1_UI");
+        hud.timeTimer = Add<Text>("Canvas/Level_1_UI/timeTimer");
+        hud.comboText = Add<Text>("Canvas/Level_1_UI/comboText");
+        hud.runeText = Add<Text>("Canvas/Level_1_UI/runeText");
+
+        // end panels, hidden until the level ends; each shows the hero in use among its four
+        foreach (string panel in new[] { "Canvas/FailPanel", "Canvas/WinPanelBg" })
+        {
+            Add<Animator>(panel);
+            foreach (string hero in new[] { "archer", "caster", "robot", "saber" }) Root(panel + "/heroButton/" + hero);
+            Add<Text>(panel + "/goldDisplay/goldText");
+            Add<Button>(panel + "/bt/shareButton_1");
+            Add<Text>(panel + "/bt/shareButton_1/goldText");
+            Add<Button>(panel + "/bt/shareButton_2");
+            foreach (string share in new[] { "shareButton_1/bt_shareqq", "shareButton_1/bt_sharewx", "shareButton_2/bt_shareqzone", "shareButton_2/bt_sharepyq" })
+                Add<Button>(panel + "/bt/" + share);
+            Percent(panel + "/bg_jiesuan/Slider");
+            Add<Text>(panel + "/bg_jiesuan/Slider/Text").enabled = false;
+            Root(panel).SetActive(false);
+        }
+        Percent("Canvas/FailPanel/zaijiezaili/Slider");
+        Add<Button>("Canvas/FailPanel/bt/bt_chengjiu");
+        Root("Canvas/FailPanel/bg_jiesuan/currentScore/medal").SetActive(false);
+        foreach (string medal in new[] { "armedel", "camedel", "romedel", "samedel" }) Root("Canvas/FailPanel/bg_jiesuan/medels/medel/" + medal).SetActive(false);
+        Root("Canvas/WinPanelBg/bt/text_share");
+        for (int i = 1; i <= 3; i++) { Root("Canvas/WinPanelBg/Panel_winstar/star" + i); Root("Canvas/WinPanelBg/Panel_winstar/star" + i + "_null"); }
+        Add<Text>("Canvas/WinPanelBg/bg_jiesuan/GetGold/goldText");
+        Add<Text>("Canvas/WinPanelBg/bg_jiesuan/GetCrown/goldText");
+        Add<Toggle>("Canvas/WinPanelBg/bg_jiesuan/huanguan");
+        Root("Canvas/WinPanelBg/bg_jiesuan/effect").SetActive(false);
+
+        // the iris that closes on the killer, and the curtain that slides away at the start
+        Root("Canvas/blackOver").SetActive(false);
+        Root("Canvas/throughMask");
+        Add<Slider>("Canvas/Debug/Slider");
+        Add<Text>("Canvas/Debug/Slider/Text");
+    }
+}
