@@ -1,7 +1,6 @@
 // The battle scenes Level0..Level9, LevelDay and LevelNight: what Unity's scene files held for LevelMain and its
 // subclasses (names, tags, scripts, the panels' starting states and the inspector references). No layouts, no art.
 // World units: the camera at the origin sees x -8.9..8.9, y -5..5; monsters come in at x 8.5 (tables) and walk left.
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -40,7 +40,13 @@ namespace UnityEngine
         }
 
         // A trigger or bool leads to the state the host or prefab maps it to, else to the state of its own name.
-        void Enter(string parameter) { string state; Play(stateOnTrigger.TryGetValue(parameter, out state) ? state : parameter); }
+        // "Death" has no way out, as in the game's controllers.
+        void Enter(string parameter)
+        {
+            if (m_State == "Death") return;
+            string state;
+            Play(stateOnTrigger.TryGetValue(parameter, out state) ? state : parameter);
+        }
 
         public void Update(float deltaTime) { Advance(); m_Normalized += deltaTime * m_Speed; }
 

@@ -10,7 +10,8 @@ namespace UnityEngine
 {
     public static class EngineHost
     {
-        public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
+        // Scene names match without regard to case, as Unity's do.
+        public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase);
         public static event Action<string> SceneLoaded;
         public static readonly List<Exception> Exceptions = new List<Exception>();
         public static bool QuitRequested { get; private set; }
@@ -51,14 +52,15 @@ namespace UnityEngine
 
         public static void LoadScene(string name)
         {
-            foreach (GameObject r in roots.ToArray()) if (!r.m_DontDestroy) DestroyNow(r);
-            activeScene = name;
             Action build;
             if (!Scenes.TryGetValue(name, out build))
             {
+                // as Unity: the error, and the current scene stays
                 Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings or the AssetBundle has not been loaded.");
                 return;
             }
+            foreach (GameObject r in roots.ToArray()) if (!r.m_DontDestroy) DestroyNow(r);
+            activeScene = name = Scenes.Keys.First(k => string.Equals(k, name, StringComparison.OrdinalIgnoreCase));
             BeginBatch();
             try { build(); } finally { EndBatch(); }
             if (SceneLoaded != null) SceneLoaded(name);

@@ -169,11 +169,15 @@ namespace UnityEngine
                 if (dataPath_ != null) return dataPath_;
                 string dir = AppContext.BaseDirectory;
                 while (dir != null && !Directory.Exists(Path.Combine(dir, "002_Assets", "src", "Assets"))) dir = Path.GetDirectoryName(dir);
+                // built outside the repository (--artifacts-path): the repository this file was compiled from
+                for (string src = SourceFile(); dir == null && src != null; src = Path.GetDirectoryName(src))
+                    if (Directory.Exists(Path.Combine(src, "002_Assets", "src", "Assets"))) dir = src;
                 if (dir == null) dir = Directory.GetCurrentDirectory();
                 return dataPath_ = Path.Combine(dir, "002_Assets", "src", "Assets").Replace('\\', '/');
             }
             set { dataPath_ = value; }
         }
+        static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = null) { return path; }
         public static string streamingAssetsPath { get { return dataPath + "/StreamingAssets"; } }
         public static string temporaryCachePath { get { return persistentDataPath; } }
         public static int targetFrameRate { get; set; } = 45;
