@@ -114,7 +114,8 @@ namespace UnityEngine
             QuitRequested = true;
         }
 
-        static void RunStarts()
+        // Also run by the host before it passes a click: as in Unity, new scripts start before the frame's input.
+        internal static void RunStarts()
         {
             for (int guard = 0; guard < 100; guard++)
             {
