@@ -1,4 +1,4 @@
-// The typed commands of the host: wait, send, click, draw, key, show, pause, resume, scene, quit.
+// The typed commands of the host: wait, send, click, press, release, drag, draw, key, show, pause, resume, scene, quit.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -91,6 +91,7 @@ public static class Commands
     {
         GameObject go = Find(path);
         EngineHost.RunStarts();
+        if (!go.activeInHierarchy) { Console.WriteLine("[host] " + path + " is not active"); return; }
         if (EventSystem.current != null) EventSystem.current.SetSelectedGameObject(go);
         var data = new PointerEventData(EventSystem.current) { position = Vector2.zero, pointerPress = go };
         foreach (var h in go.GetComponents<IPointerDownHandler>()) h.OnPointerDown(data);
