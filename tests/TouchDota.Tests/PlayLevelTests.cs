@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// Level 1 played through the gesture recogniser: strokes drawn by hand with Commands.Draw, as a player would.
+public class PlayLevelTests
+{
+    // Strokes in the shape of the level-1 runes (screen pixels, y up), not taken from the templates: corners joined a point a frame.
+    static readonly Dictionary<string, float[]> Shapes = new Dictionary<string, float[]>
+    {
+        { "10001", new float[] { 700, 540, 1200, 540 } },                 // dash, left to right
+        { "10002", new float[] { 960, 800, 960, 300 } },                  // bar, top to bottom
+        { "10003", new float[] { 820, 700, 920, 380, 1040, 720 } },       // V
+        { "10004", new float[] { 800, 380, 950, 720, 1100, 380 } },       // arch
+    };
+
+    static void Draw(string rune)
+    {
+        float[] c = Shapes[rune];
+        var points = new List<Vector3>();
+        for (int i = 0; i + 3 < c.Length; i += 2)
+            for (int k = 0; k < 8; k++)
+                points.Add(new Vector3(c[i] + (c[i + 2] - c[i]) * k / 8f, c[i + 1] + (c[i + 3] - c[i + 1]) * k / 8f, 0));
+        points.Add(new Vector3(c[c.Length - 2], c[c.Length - 1], 0));
+        Commands.Draw(points.ToArray());
+    }
+
+    static LevelMain Enter(int seed)
+    {
+        World.Start();
+        XmlHelper.GetInstance().ChangeNodeAttribute("level", "number", "1");   // level 1 is the furthest one open
+        Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
+        LoadSceneMain.SceneNumber = "Level1";
+        LoadSceneMain.SceneLevel = 1;
+        EngineHost.LoadScene("LevelLoading");
+        Random.InitState(seed);
+        EngineHost.Run(1.5f);
+        return TouchDotaConfig.GetCurrentLevel();
+    }
+
+    static int Field(LevelMain level, string name) => (int)typeof(LevelMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(level);
+
+    static bool Shown(string path) => Commands.Find(path).activeInHierarchy;
+
+    static List<string> Runes(Monster m) => m.RuneList.Where(r => !r.IsDestroy).Select(r => r.RuneType).ToList();
+
+    [Fact]
+    public void DrawnRuneKillsTheMonsterAndScores()
+    {
+        LevelMain level = Enter(1);
+        EngineHost.Run(1f);
+        Monster first = level.MonsterList[0];
+        Assert.Single(Runes(first));
+        Draw(Runes(first)[0]);
+        EngineHost.Run(1f);
+        Assert.True(first.IsDie && first.IsKilled);
+        Assert.DoesNotContain(first, level.MonsterList);
+        Assert.Equal(1, Field(level, "getScore"));
+        Assert.True(Field(level, "getGold") > 0);
+        Assert.Empty(EngineHost.Exceptions);
+    }
+
+    [Fact]
+    public void OneStrokeOnTwoMonstersMakesACombo()
+    {
+        LevelMain level = Enter(1);
+        string shared = null;
+        while (shared == null && Time.time < 12f)
+        {
+            EngineHost.Run(0.1f);
+            shared = level.MonsterList.SelectMany(m => Runes(m).Distinct()).GroupBy(r => r).FirstOrDefault(g => g.Count() >= 2)?.Key;
+        }
+        List<Monster> hit = level.MonsterList.Where(m => Runes(m).Contains(shared)).ToList();
+        Draw(shared);
+        Assert.All(hit, m => Assert.DoesNotContain(shared, Runes(m)));
+        GameObject combo = Commands.Find("Combo_gold");
+        Assert.True(combo.activeInHierarchy);
+        Assert.Equal("x1", combo.GetComponentInChildren<Text>().text);
+        Assert.Empty(EngineHost.Exceptions);
+    }
+
+    [Fact]
+    public void CastleDamageEndsTheLevelInDefeat()
+    {
+        Enter(1);
+        GamePlayer castle = GameObject.FindGameObjectWithTag("Player").GetComponent<GamePlayer>();
+        Assert.Equal(3, castle.HP);
+        while (castle.HP == 3 && Time.time < 30f) EngineHost.Step();
+        Assert.Equal(2, castle.HP);
+        Assert.True(Shown("Canvas/GamePlaying/levelstar/star2") && !Shown("Canvas/GamePlaying/levelstar/star3"));
+        EngineHost.Run(12f);
+        Assert.Equal(0, castle.HP);
+        Assert.True(Shown("Canvas/FailPanel"));
+        Assert.False(Shown("Canvas/WinPanelBg"));
+        Assert.False(DCGesture.instance.isGestureEnable);
+        Assert.Empty(EngineHost.Exceptions);
+    }
+
+    [Fact]
+    public void ClearingEveryWaveWinsAndUnlocksTheNextLevel()
+    {
+        LevelMain level = Enter(1);
+        while (!Shown("Canvas/WinPanelBg") && !Shown("Canvas/FailPanel") && Time.time < 60f)
+        {
+            Monster next = level.MonsterList.Where(m => m.gameObject.activeSelf && Runes(m).Count > 0).OrderBy(m => m.transform.position.x).FirstOrDefault();
+            if (next != null && next.transform.position.x < 8.5f) Draw(Runes(next)[0]);
+            else EngineHost.Run(0.2f);
+        }
+        Assert.True(Shown("Canvas/WinPanelBg"));
+        XmlHelper save = XmlHelper.GetInstance();
+        save.ReadeConfigFile();
+        Assert.True(save.dic_levelInfo["level1"].clear);
+        Assert.Equal(3, save.dic_levelInfo["level1"].star);
+        Assert.Equal(2001, save.Level);
+        Assert.Empty(EngineHost.Exceptions);
+    }
+}
