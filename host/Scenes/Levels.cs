@@ -8,7 +8,12 @@ public static partial class SceneTable
 {
     static void RegisterLevels()
     {
-        EngineHost.Scenes["Level0"] = () => Level<Level0Main>(false);
+        EngineHost.Scenes["Level0"] = () =>
+        {
+            // endless mode: the gold counter sits top left, where its coins fly
+            Level<Level0Main>(false);
+            Root("Canvas/GamePlaying/Gold").transform.localPosition = new Vector3(-800f, 480f, 0f);
+        };
         EngineHost.Scenes["Level1"] = () =>
         {
             Level1Main level = Level<Level1Main>(true);
@@ -44,9 +49,10 @@ public static partial class SceneTable
         for (int i = 0; i < materials.Length; i++) materials[i] = new Material((Shader)null) { name = "model_castle_" + (i + 1) + "_" + time };
         model.AddComponent<SkinnedMeshRenderer>().sharedMaterials = materials;
 
-        // the player: a trigger across every lane in front of the castle that the monsters walk into
+        // the player: a trigger across every lane in front of the castle that the monsters walk into; it ends left of
+        // 20% of the screen (x -5.3), where Boss_daxingxing throws its farthest banana for the gorilla to eat
         GameObject player = Root("Player", "Player");
-        player.transform.position = new Vector3(-6f, 0f, 10f);
+        player.transform.position = new Vector3(-6.5f, 0f, 10f);
         BoxCollider gate = player.AddComponent<BoxCollider>();
         gate.isTrigger = true;
         gate.size = new Vector3(1f, 12f, 10f);
@@ -62,9 +68,13 @@ public static partial class SceneTable
         Root("Lights/Lights_day").SetActive(!night);
         Root("Lights/Lights_night").SetActive(night);
 
-        // the level-1003 tutorial hand (and Level1's), shown by code
+        // the level-1003 tutorial hand (and Level1's), shown by code: its int "Play" picks the demo, a trail draws it
         GameObject hand = Root("drawGesture");
-        hand.AddComponent<Animator>();
+        Animator handAnim = hand.AddComponent<Animator>();
+        handAnim.stateOnTrigger["Play=0"] = "Gesture";
+        handAnim.stateOnTrigger["Play=1"] = "Gesture_2";
+        handAnim.stateOnTrigger["Play=-1"] = "Idle";
+        Add<TrailRenderer>("drawGesture/trail");
         hand.AddComponent<GestrueController>();
         hand.SetActive(false);
 
