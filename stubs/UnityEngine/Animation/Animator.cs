@@ -27,7 +27,8 @@ namespace UnityEngine
         public void ResetTrigger(string name) { m_Bools[name] = false; }
         public void SetBool(string name, bool value) { m_Bools[name] = value; if (value) Enter(name); }
         public bool GetBool(string name) { bool v; return m_Bools.TryGetValue(name, out v) && v; }
-        public void SetInteger(string name, int value) { m_Ints[name] = value; }
+        // An int leads to the state mapped to "name=value" (the controller's transitions on it), if the host or prefab maps one.
+        public void SetInteger(string name, int value) { m_Ints[name] = value; string state; if (stateOnTrigger.TryGetValue(name + "=" + value, out state)) Play(state); }
         public int GetInteger(string name) { int v; return m_Ints.TryGetValue(name, out v) ? v : 0; }
         public void SetFloat(string name, float value) { m_Floats[name] = value; }
         public float GetFloat(string name) { float v; return m_Floats.TryGetValue(name, out v) ? v : 0f; }
@@ -46,6 +47,13 @@ namespace UnityEngine
             if (m_State == "Death") return;
             string state;
             Play(stateOnTrigger.TryGetValue(parameter, out state) ? state : parameter);
+        }
+
+        // As Unity (keepAnimatorStateOnDisable false): a deactivated Animator goes back to its default state and parameters.
+        internal void ResetOnDisable()
+        {
+            m_Bools.Clear(); m_Ints.Clear(); m_Floats.Clear();
+            m_State = ""; m_Normalized = 0f; m_LastTime = Time.time;
         }
 
         public void Update(float deltaTime) { Advance(); m_Normalized += deltaTime * m_Speed; }

@@ -181,6 +181,7 @@ namespace UnityEngine
             if (batch > 0) { if (!pending.Contains(go)) pending.Add(go); return; }
             foreach (Component c in go.m_Components.ToArray())
             {
+                if (c is Animator animator && !go.activeInHierarchy) animator.ResetOnDisable();
                 if (!(c is MonoBehaviour mb) || mb.m_Destroyed || !behaviours.Contains(mb)) continue;
                 bool active = go.activeInHierarchy;
                 if (active && !mb.m_Awoken) { mb.m_Awoken = true; Message(mb, "Awake"); }
