@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 // Issue 4: the shipped data (tables and prefabs) as the loading screen and the battle code read them.
@@ -70,14 +69,10 @@ public class DataTests
     [MemberData(nameof(Levels))]
     public void LoadingScreenOpensEveryLevelsScene(int n)
     {
-        World.Start();
-        Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
-        LoadSceneMain.SceneNumber = "Level" + n;
-        LoadSceneMain.SceneLevel = n;
-        EngineHost.LoadScene("LevelLoading");
+        World.EnterLevel(n, seconds: 0);
         string scene = n < 1000 ? "Level" + n : n % 2 == 1 ? "LevelDay" : "LevelNight";
-        for (int f = 0; f < 10 && SceneManager.GetActiveScene().name != scene; f++) EngineHost.Step();
-        Assert.Equal(scene, SceneManager.GetActiveScene().name);
+        for (int f = 0; f < 10 && World.Scene != scene; f++) EngineHost.Step();
+        Assert.Equal(scene, World.Scene);
         EngineHost.Run(1f);
         Assert.Equal(n, TouchDotaConfig.GetCurrentLevel().currentLevel);
         Assert.Empty(EngineHost.Exceptions);

@@ -18,29 +18,16 @@ public class HeroTests
 
     static LevelMain Enter(string hero, bool pet = false, bool skill = true)
     {
-        World.Start();
-        UnityEngine.Random.InitState(6);
-        XmlHelper save = XmlHelper.GetInstance();
-        save.ChangeNodeAttribute("hero", "usehero", hero);
-        foreach (string a in new[] { "exit", "weapon" }) save.ChangeNodeAttribute(hero, a, "true");
-        save.ChangeNodeAttribute(hero, "skill", skill ? "true" : "false");
-        save.ChangeNodeAttribute("level1", "clear", "true");
-        save.ChangeNodeAttribute("level1", "isnew", "false");
-        if (pet) { save.ChangeNodeAttribute("dragon", "exit", "true"); save.ChangeNodeAttribute("pets", "usepet", "dragon"); }
-        UnityEngine.Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
-        LoadSceneMain.SceneNumber = "Level1";
-        LoadSceneMain.SceneLevel = 1;
-        EngineHost.LoadScene("LevelLoading");
-        EngineHost.Run(1.5f);
-        return TouchDotaConfig.GetCurrentLevel();
-    }
-
-    // A finger stroke shaped as the recogniser's first template of the rune, scaled into a 500 px box at the screen centre.
-    static Vector3[] Stroke(string id)
-    {
-        var pts = (List<Point2D>)typeof(SampleGestures_V100).GetMethod("getGesture" + id).Invoke(new SampleGestures_V100(), null);
-        double minX = pts.Min(p => p.x), minY = pts.Min(p => p.y), k = 500 / Math.Max(pts.Max(p => p.x) - minX, pts.Max(p => p.y) - minY);
-        return pts.Select(p => new Vector3((float)(710 + (p.x - minX) * k), (float)(290 + (p.y - minY) * k), 0)).ToArray();
+        return World.EnterLevel(1, 6, () =>
+        {
+            XmlHelper save = World.Save;
+            save.ChangeNodeAttribute("hero", "usehero", hero);
+            foreach (string a in new[] { "exit", "weapon" }) save.ChangeNodeAttribute(hero, a, "true");
+            save.ChangeNodeAttribute(hero, "skill", skill ? "true" : "false");
+            save.ChangeNodeAttribute("level1", "clear", "true");
+            save.ChangeNodeAttribute("level1", "isnew", "false");
+            if (pet) { save.ChangeNodeAttribute("dragon", "exit", "true"); save.ChangeNodeAttribute("pets", "usepet", "dragon"); }
+        });
     }
 
     static int Active(string name) { return EngineHost.AllObjects().Count(g => g.name == name && g.activeInHierarchy); }
@@ -48,8 +35,8 @@ public class HeroTests
     // Frames until an on-screen monster fits.
     static Monster Await(LevelMain level, Func<Monster, bool> fits)
     {
-        for (int i = 0; i < 45 * 20; i++, EngineHost.Step())
-            foreach (Monster m in level.MonsterList) if (m.isEnterScreen && !m.IsDie && fits(m)) return m;
+        Monster found = null;
+        if (World.StepUntil(() => (found = level.MonsterList.FirstOrDefault(m => m.isEnterScreen && !m.IsDie && fits(m))) != null, 45 * 20)) return found;
         throw new Exception("no such monster");
     }
 
@@ -62,7 +49,7 @@ public class HeroTests
     {
         LevelMain level = Enter(hero);
         Monster m = Await(level, x => x.RuneList.Count == 1);
-        Commands.Draw(Stroke(m.RuneList[0].RuneType));
+        Commands.Draw(World.Stroke(m.RuneList[0].RuneType, 500));
         Assert.Empty(m.RuneList);
         Assert.True(Active(Kit[hero][2]) > 0);
         EngineHost.Run(2.5f);
@@ -83,7 +70,7 @@ public class HeroTests
         LevelMain level = Enter(hero);
         level.selectHeroScr.psPercent = 1;
         Monster m = Await(level, x => x.RuneList.Count == 2 && x.RuneList[0].IsSpecialRune && x.RuneList[1].RuneType != x.RuneList[0].RuneType && x.transform.position.x < reach);
-        Commands.Draw(Stroke(m.RuneList[0].RuneType));
+        Commands.Draw(World.Stroke(m.RuneList[0].RuneType, 500));
         Assert.Single(m.RuneList);
         Assert.True(Active(Kit[hero][3]) > 0);
         EngineHost.Run(2f);
@@ -101,7 +88,7 @@ public class HeroTests
         LevelMain level = Enter(hero);
         EngineHost.Run(2f);
         List<int> onScreen = level.MonsterList.Where(m => m.isEnterScreen).Select(m => m.mId).ToList();
-        Commands.Draw(Stroke(Kit[hero][0]));
+        Commands.Draw(World.Stroke(Kit[hero][0], 500));
         Assert.False(level.selectHeroScr.isCanDamageSkill);
         Assert.True(Active(Kit[hero][4]) > 0);
         EngineHost.Run(6f);
@@ -123,7 +110,7 @@ public class HeroTests
         Dictionary<Monster, float> x0 = onScreen.ToDictionary(m => m, m => m.transform.position.x);
         Dictionary<Monster, int> id0 = onScreen.ToDictionary(m => m, m => m.mId), r0 = onScreen.ToDictionary(m => m, m => m.RuneList.Count);
         Func<Monster, bool> stays = m => level.MonsterList.Contains(m) && m.mId == id0[m];   // not gone, nor made again from the pool
-        Commands.Draw(Stroke(Kit[hero][1]));
+        Commands.Draw(World.Stroke(Kit[hero][1], 500));
         Assert.False(level.selectHeroScr.isCanControllSkill);
         if (hero == "archer")        // the wind holds them and blows them back for a second
         {
@@ -165,7 +152,7 @@ public class HeroTests
     {
         LevelMain level = Enter("archer", skill: false);
         Assert.False(level.selectHeroScr.isControllSkillOpen);
-        Commands.Draw(Stroke("20002"));
+        Commands.Draw(World.Stroke("20002", 500));
         Assert.True(level.selectHeroScr.isCanControllSkill);
         Assert.Equal(0, Active("archer_feng"));
         Assert.Empty(EngineHost.Exceptions);
@@ -180,10 +167,10 @@ public class HeroTests
     {
         LevelMain level = Enter(hero);
         Hero h = level.selectHeroScr;
-        Commands.Draw(Stroke(Kit[hero][0]));
+        Commands.Draw(World.Stroke(Kit[hero][0], 500));
         EngineHost.Run(12f);
         Assert.Equal(0, Active(Kit[hero][4]));
-        Commands.Draw(Stroke(Kit[hero][0]));
+        Commands.Draw(World.Stroke(Kit[hero][0], 500));
         Assert.Equal(0, Active(Kit[hero][4]));
         Assert.False(h.isCanDamageSkill);
         EngineHost.Run(h.damageSkillCD - 11f);

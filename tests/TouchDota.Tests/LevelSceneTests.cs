@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class LevelSceneTests
@@ -8,14 +7,9 @@ public class LevelSceneTests
     [Fact]
     public void Level1OpensThroughLoadingAndSpawnsItsWaves()
     {
-        World.Start();
-        UnityEngine.Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
-        LoadSceneMain.SceneNumber = "Level1";
-        LoadSceneMain.SceneLevel = 1;
-        EngineHost.LoadScene("LevelLoading");
-        EngineHost.Run(1.5f);
-        Assert.Equal("Level1", SceneManager.GetActiveScene().name);
-        List<Monster> monsters = TouchDotaConfig.GetCurrentLevel().MonsterList;
+        LevelMain level = World.EnterLevel(1);
+        Assert.Equal("Level1", World.Scene);
+        List<Monster> monsters = level.MonsterList;
         int first = monsters.Count;
         EngineHost.Run(4f);
         Assert.True(first > 0 && monsters.Count > first);

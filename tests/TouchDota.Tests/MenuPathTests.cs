@@ -1,35 +1,30 @@
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 // The path of a new player from the splash into the first level, one step a test, through the host's scene table.
 public class MenuPathTests
 {
-    static string Scene { get { return SceneManager.GetActiveScene().name; } }
-
     [Fact]
     public void SplashLogosFadeIntoTheStartScreen()
     {
         World.Start("LevelEnter");
         EngineHost.Run(4f);
-        Assert.Equal("LevelEnter", Scene);
+        Assert.Equal("LevelEnter", World.Scene);
         EngineHost.Run(2f);
-        Assert.Equal("LevelStart", Scene);
+        Assert.Equal("LevelStart", World.Scene);
         Assert.Empty(EngineHost.Exceptions);
     }
 
     [Fact]
     public void GuestLoginThenEnterReachesLevelSelect()
     {
-        string save = World.Start("LevelStart");
-        EngineHost.Run(3f);
-        Commands.Click("Canvas/BG/Bt_Login/yklogin");
+        string save = World.Login();
         Assert.True(Commands.Find("Canvas/BG/touch").activeSelf);
         Assert.False(Commands.Find("Canvas/BG/Bt_Login").activeSelf);
         Commands.Click("Canvas/BG/touch");
-        Assert.Equal("LevelSelect", Scene);
+        Assert.Equal("LevelSelect", World.Scene);
         Assert.True(File.Exists(Path.Combine(save, "PlayerData_yk.yy")));
         Assert.Empty(EngineHost.Exceptions);
     }

@@ -2,16 +2,12 @@ using System.IO;
 using System.Linq;
 using com.ixmevex.main;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
 // Each menu screen played as a player would, through the host's scene table and commands (issue 10).
 public class MenuScreenTests
 {
-    static XmlHelper Save { get { return XmlHelper.GetInstance(); } }
-    static string Scene { get { return SceneManager.GetActiveScene().name; } }
-    static bool Active(string path) { return Commands.Find(path).activeInHierarchy; }
     static string TextAt(string path) { return Commands.Find(path).GetComponent<Text>().text; }
     static Vector3[] Stroke(params float[] xs) { return xs.Select(x => new Vector3(x, 500, 0)).ToArray(); }
 
@@ -19,12 +15,10 @@ public class MenuScreenTests
     // as "node attribute value" triples (attribute "" sets the node's text), then the screen opened.
     static string Open(string scene, params string[] set)
     {
-        string dir = World.Start("LevelStart");
-        EngineHost.Run(3f);
-        Commands.Click("Canvas/BG/Bt_Login/yklogin");
+        string dir = World.Login();
         for (int i = 0; i + 2 < set.Length; i += 3)
-            if (set[i + 1] == "") Save.ChangeNodeParam(set[i], set[i + 2]);
-            else Save.ChangeNodeAttribute(set[i], set[i + 1], set[i + 2]);
+            if (set[i + 1] == "") World.Save.ChangeNodeParam(set[i], set[i + 2]);
+            else World.Save.ChangeNodeAttribute(set[i], set[i + 1], set[i + 2]);
         YYMain.Calls.Clear();
         EngineHost.LoadScene(scene);
         EngineHost.Run(1f);
@@ -47,10 +41,10 @@ public class MenuScreenTests
         World.Start("LevelEnter");
         EngineHost.Run(1.2f);
         Commands.Draw(new[] { new Vector3(100, 100, 0) });
-        Assert.True(Active("UIroot/Canvas/logoArr/logo2"));
+        Assert.True(World.Shown("UIroot/Canvas/logoArr/logo2"));
         EngineHost.Run(1.2f);
         Commands.Draw(new[] { new Vector3(100, 100, 0) });
-        Assert.Equal("LevelStart", Scene);
+        Assert.Equal("LevelStart", World.Scene);
         EngineHost.Run(3f);
         Assert.Contains("数据无法同步", TextAt("Canvas/commonPanel(Clone)/text/content"));
         Commands.Click("Canvas/commonPanel(Clone)/button/yes");
@@ -66,12 +60,12 @@ public class MenuScreenTests
         Commands.Click("Canvas/SettingPanel/bt_sound");
         Assert.Contains("sound=\"true\"", Decoded(dir, "PlayerData_Common"));
         Commands.Click("Canvas/SettingPanel/bt_logout");
-        Assert.True(Active("Canvas/BG/Bt_Login") && !Active("Canvas/BG/touch"));
+        Assert.True(World.Shown("Canvas/BG/Bt_Login") && !World.Shown("Canvas/BG/touch"));
 
         Commands.Key(KeyCode.Escape);
-        Assert.True(Active("Canvas/ExitPanel"));
+        Assert.True(World.Shown("Canvas/ExitPanel"));
         Commands.Click("Canvas/ExitPanel/bt_cancel");
-        Assert.False(Active("Canvas/ExitPanel"));
+        Assert.False(World.Shown("Canvas/ExitPanel"));
         Commands.Click("Canvas/SettingPanel/bt_exit");
         Commands.Click("Canvas/ExitPanel/bt_exit");
         Assert.True(EngineHost.QuitRequested);
@@ -83,16 +77,16 @@ public class MenuScreenTests
     {
         Open("LevelSelect", "level1003", "star", "2", "gold", "", "50");
         Assert.Equal("50", TextAt("Canvas/BG/goldDisplay/goldText"));
-        Assert.True(Active("Canvas/GuidFinger"));
-        Assert.True(Active("Canvas/BG/SubLevel/bt_sub3/Image2") && Active("Canvas/BG/SubLevel/bt_sub3/Image3_null"));
-        Assert.False(Active("Canvas/BG/SubLevel/bt_sub3/ImageGuide"));
-        Assert.True(Active("Canvas/BG/SubLevel/bt_sub4/bg_locked"));
+        Assert.True(World.Shown("Canvas/GuidFinger"));
+        Assert.True(World.Shown("Canvas/BG/SubLevel/bt_sub3/Image2") && World.Shown("Canvas/BG/SubLevel/bt_sub3/Image3_null"));
+        Assert.False(World.Shown("Canvas/BG/SubLevel/bt_sub3/ImageGuide"));
+        Assert.True(World.Shown("Canvas/BG/SubLevel/bt_sub4/bg_locked"));
 
         Commands.Drag("Canvas/BG/Level_Scroll_Panel", Stroke(1000, 950, 900));
         EngineHost.Run(1f);
         Assert.Equal("2-1", TextAt("Canvas/BG/SubLevel/bt_sub1/Text"));
-        Assert.True(Active("Canvas/BG/Level_Scroll_Panel/Panel/level2/bg2"));
-        Assert.Equal(2, Save.LastChooseMainLevel);
+        Assert.True(World.Shown("Canvas/BG/Level_Scroll_Panel/Panel/level2/bg2"));
+        Assert.Equal(2, World.Save.LastChooseMainLevel);
         Commands.Click("Canvas/BG/Level_Scroll_Panel/Panel/level1");
         EngineHost.Run(1f);
         Assert.Equal("1-3", TextAt("Canvas/BG/SubLevel/bt_sub5/Text"));
@@ -103,13 +97,13 @@ public class MenuScreenTests
     public void LockedLevelIsRefused()
     {
         Open("LevelSelect");
-        Assert.False(Active("Canvas/GuidFinger"));
+        Assert.False(World.Shown("Canvas/GuidFinger"));
         Commands.Click("Canvas/BG/Level_Scroll_Panel/Panel/level2");
         Commands.Click("Canvas/BG/SubLevel/bt_sub1");
         Commands.Click("Canvas/BG/Level_Scroll_Panel/Panel/level1");
         Commands.Click("Canvas/BG/SubLevel/bt_sub4");
         EngineHost.Run(1f);
-        Assert.Equal("LevelSelect", Scene);
+        Assert.Equal("LevelSelect", World.Scene);
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -127,8 +121,8 @@ public class MenuScreenTests
         EngineHost.Run(1f);
         Commands.Click("Canvas/BG/Level_Scroll_Panel/Panel/level0");
         EngineHost.Run(1f);
-        Assert.Equal(scene, Scene);
-        if (crowns < 6) Assert.True(Active("Canvas/BG/bt_unlimitLocked"));
+        Assert.Equal(scene, World.Scene);
+        if (crowns < 6) Assert.True(World.Shown("Canvas/BG/bt_unlimitLocked"));
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -141,7 +135,7 @@ public class MenuScreenTests
         {
             Commands.Click(hop[0]);
             EngineHost.Run(2f);
-            Assert.Equal(hop[1], Scene);
+            Assert.Equal(hop[1], World.Scene);
         }
         Assert.Empty(EngineHost.Exceptions);
     }
@@ -153,7 +147,7 @@ public class MenuScreenTests
     {
         Open("LevelHero", "gold", "", "8050");
         Commands.Click(Page + "archer/bt_weapon_card/bt_buy");
-        Assert.True(Active("Canvas/penal_SuccBuy") && Active(Page + "archer/bt_weapon_card/bt_bought"));
+        Assert.True(World.Shown("Canvas/penal_SuccBuy") && World.Shown(Page + "archer/bt_weapon_card/bt_bought"));
         Commands.Click("Canvas/penal_SuccBuy/bt_close");
         Commands.Click(Page + "caster/bt_hero_card/bt_buy");
         Commands.Click("Canvas/penal_SuccBuy/bt_close");
@@ -162,9 +156,9 @@ public class MenuScreenTests
         Commands.Click(Page + "caster/bt_hero_card/bt_use");
         EngineHost.Run(2f);
         Assert.Equal("1000", TextAt("Canvas/BG/goldDisplay/goldText"));
-        Assert.True(Save.dic_HeroInfo["archer"].weapon && Save.dic_HeroInfo["caster"].exit && Save.dic_HeroInfo["caster"].skill);
-        Assert.Equal("caster", Save.useHero);
-        Assert.True(Active(Page + "caster/bt_hero_card/seal"));
+        Assert.True(World.Save.dic_HeroInfo["archer"].weapon && World.Save.dic_HeroInfo["caster"].exit && World.Save.dic_HeroInfo["caster"].skill);
+        Assert.Equal("caster", World.Save.useHero);
+        Assert.True(World.Shown(Page + "caster/bt_hero_card/seal"));
         Assert.False(Commands.Find(Page + "archer/bt_hero_card/bt_use").GetComponent<Toggle>().isOn);
         Assert.Empty(EngineHost.Exceptions);
     }
@@ -178,14 +172,14 @@ public class MenuScreenTests
     {
         Open("LevelHero", "gold", "", "40", "shop", "money", paid);
         Commands.Click(Page + "archer/bt_weapon_card/bt_buy");
-        Assert.True(Active("Canvas/penal_Push/" + offer));
+        Assert.True(World.Shown("Canvas/penal_Push/" + offer));
         Assert.Equal(paid == "0" ? "¥18.00" : "¥30.00", TextAt(paid == "0" ? "Canvas/penal_Push/newgift/bt_buy/Text" : "Canvas/penal_Push/goods/bt_buy/money"));
         Commands.Click("Canvas/penal_Push/" + offer);
         EngineHost.Run(0.2f);
         Assert.Single(YYMain.Calls, c => c.StartsWith("yyPay"));
-        Assert.False(Active("Canvas/blackMask1"));
-        Assert.Equal(40, Save.Golds);
-        Assert.False(Save.dic_HeroInfo["archer"].weapon || Save.dic_Pets["dragon"].exit);
+        Assert.False(World.Shown("Canvas/blackMask1"));
+        Assert.Equal(40, World.Save.Golds);
+        Assert.False(World.Save.dic_HeroInfo["archer"].weapon || World.Save.dic_Pets["dragon"].exit);
 
         Commands.Click(Page + "robot/bt_weapon_card/bt_buy");
         Assert.Equal("先买英雄才能愉快的玩耍", TextAt("Canvas/penal_FailBuy/content"));
@@ -199,20 +193,20 @@ public class MenuScreenTests
         Commands.Click("Canvas/BG/Middlepanel/bt/next");
         EngineHost.Run(1f);
         Assert.True(Commands.Find("Canvas/BG/Middlepanel/tab/caster").GetComponent<Toggle>().isOn);
-        Assert.False(Active(Page + "archer"));
+        Assert.False(World.Shown(Page + "archer"));
         Commands.Drag("Canvas/BG/Middlepanel/ScrollerPanel", Stroke(1000, 900, 800));
         EngineHost.Run(1f);
         Assert.True(Commands.Find("Canvas/BG/Middlepanel/point/p2").GetComponent<Toggle>().isOn);
         Commands.Click("Canvas/BG/Middlepanel/tab/archer");
         EngineHost.Run(1f);
-        Assert.True(Active(Page + "archer") && !Active(Page + "robot"));
+        Assert.True(World.Shown(Page + "archer") && !World.Shown(Page + "robot"));
         Commands.Click("Canvas/BG/Middlepanel/bt/front");
 
         Commands.Press(Page + "archer/bt_skill_card/bt_buy", true);
         EngineHost.Run(0.5f);
-        Assert.True(Active(Page + "archer/bt_skill_card/Image_Tips_Bg"));
+        Assert.True(World.Shown(Page + "archer/bt_skill_card/Image_Tips_Bg"));
         Commands.Press(Page + "archer/bt_skill_card/bt_buy", false);
-        Assert.False(Active(Page + "archer/bt_skill_card/Image_Tips_Bg") || Active("Canvas/penal_Push"));
+        Assert.False(World.Shown(Page + "archer/bt_skill_card/Image_Tips_Bg") || World.Shown("Canvas/penal_Push"));
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -226,14 +220,14 @@ public class MenuScreenTests
         {
             Commands.Click(Goods + i + "/Button");
             EngineHost.Run(0.2f);
-            Assert.False(Active("Canvas/blackMask1"));
+            Assert.False(World.Shown("Canvas/blackMask1"));
         }
         Assert.Equal(5, YYMain.Calls.Count(c => c.StartsWith("yyPay")));
-        Assert.False(Active("Canvas/panel_buySucc"));
+        Assert.False(World.Shown("Canvas/panel_buySucc"));
         Assert.Equal("100", TextAt("Canvas/bg/goldDisplay/goldText"));
-        Assert.Equal(100, Save.Golds);
-        Assert.All(Save.dic_ShopInfo.Values, p => Assert.Equal(0, p.Pcount));
-        Assert.False(Save.dic_Pets["dragon"].exit || Save.dic_HeroInfo["saber"].exit);
+        Assert.Equal(100, World.Save.Golds);
+        Assert.All(World.Save.dic_ShopInfo.Values, p => Assert.Equal(0, p.Pcount));
+        Assert.False(World.Save.dic_Pets["dragon"].exit || World.Save.dic_HeroInfo["saber"].exit);
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -241,12 +235,12 @@ public class MenuScreenTests
     public void BoughtGoodsAreRefused()
     {
         Open("LevelShop", "p8", "pcount", "1", "p9", "pcount", "1");
-        Assert.True(Active(Goods + "0/ImageOnce"));
+        Assert.True(World.Shown(Goods + "0/ImageOnce"));
         Commands.Click(Goods + "0/Button");
         Commands.Click(Goods + "1/Button");
         EngineHost.Run(0.2f);
         Assert.DoesNotContain(YYMain.Calls, c => c.StartsWith("yyPay"));
-        Assert.False(Active("Canvas/blackMask1"));
+        Assert.False(World.Shown("Canvas/blackMask1"));
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -254,11 +248,11 @@ public class MenuScreenTests
     public void ShopDragonPetTogglesOnAndOffAndPagesTurn()
     {
         Open("LevelShop", "dragon", "exit", "true");
-        Assert.False(Active(Goods + "1/Button"));
+        Assert.False(World.Shown(Goods + "1/Button"));
         Commands.Click(Goods + "1/use");
-        Assert.Equal("dragon", Save.usePet);
+        Assert.Equal("dragon", World.Save.usePet);
         Commands.Click(Goods + "1/use");
-        Assert.Equal("", Save.usePet);
+        Assert.Equal("", World.Save.usePet);
         Assert.Contains("usepet=\"\"", Decoded(Application.persistentDataPath, "PlayerData_yk"));
 
         ScrollRect scroll = Commands.Find("Canvas/bg/Level_Scroll_Panel").GetComponent<ScrollRect>();
@@ -274,12 +268,7 @@ public class MenuScreenTests
     [Fact]
     public void LevelHudPausesChangesSpeedRestoresSkillsAndReplays()
     {
-        World.Start();
-        Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
-        LoadSceneMain.SceneNumber = "Level1";
-        LoadSceneMain.SceneLevel = 1;
-        EngineHost.LoadScene("LevelLoading");
-        EngineHost.Run(1.5f);
+        World.EnterLevel(1);
         const string hud = "Canvas/Level_1_UI";
         Commands.Send(hud, "Button_GamePause", null);
         Assert.True(Time.timeScale == 0 && TouchDotaConfig.GetCurrentLevel().IsPause);
@@ -297,9 +286,9 @@ public class MenuScreenTests
         Commands.Send(hud, "RestoreSkill", null);
         Assert.True(archer.isCanDamageSkill && archer.isCanControllSkill);
         Commands.Send(hud, "Button_Replay", null);
-        Assert.Equal("LevelLoading", Scene);
+        Assert.Equal("LevelLoading", World.Scene);
         EngineHost.Run(1.5f);
-        Assert.Equal("Level1", Scene);
+        Assert.Equal("Level1", World.Scene);
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -317,7 +306,7 @@ public class MenuScreenTests
         Commands.Click("Canvas/BG/touch");
         EngineHost.Run(1f);
         Assert.Equal("1234", TextAt("Canvas/BG/goldDisplay/goldText"));
-        Assert.True(Active("Canvas/BG/heroButton/robot"));
+        Assert.True(World.Shown("Canvas/BG/heroButton/robot"));
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -326,7 +315,7 @@ public class MenuScreenTests
     {
         string dir = Open("LevelStart", "gold", "", "500", "userID", "ver", "1.02");
         dir = NextRun(dir);
-        Assert.Equal(500, Save.Golds);
+        Assert.Equal(500, World.Save.Golds);
         Assert.Contains("ver=\"1.03\"", Decoded(dir, "PlayerData_yk"));
         Assert.Contains("<gold>500</gold>", Decoded(dir, "PlayerData_yk"));
     }

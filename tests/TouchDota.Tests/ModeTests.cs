@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -12,16 +11,7 @@ public class ModeTests
 {
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-    // a private field of the level (or another script), searched up its base classes
-    static FieldInfo Field(object o, string name)
-    {
-        for (System.Type t = o.GetType(); t != null; t = t.BaseType) { FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly); if (f != null) return f; }
-        return null;
-    }
-    static T Get<T>(object o, string name) { return (T)Field(o, name).GetValue(o); }
-
     static GameObject Find(string path) { return Commands.Find(path); }
-    static string Scene() { return SceneManager.GetActiveScene().name; }
     static bool Active(string name) { return EngineHost.AllObjects().Any(g => g.name == name && g.activeInHierarchy); }
 
     // the finger stroke of a rune: the straight lines, else the recogniser's own template for it
@@ -29,23 +19,11 @@ public class ModeTests
     {
         if (rune == "10001") return Enumerable.Range(0, 8).Select(i => new Vector3(600 + i * 100, 500, 0)).ToArray();
         if (rune == "10002") return Enumerable.Range(0, 8).Select(i => new Vector3(900, 900 - i * 100, 0)).ToArray();
-        MethodInfo m = typeof(SampleGestures_V100).GetMethods().Where(x => x.Name == "getGesture" + rune || x.Name.StartsWith("getGesture" + rune + "_")).OrderBy(x => x.Name.Length).First();
-        return ((List<Point2D>)m.Invoke(new SampleGestures_V100(), null)).Select(p => new Vector3((float)p.x, (float)p.y, 0)).ToArray();
+        return World.Stroke(rune);
     }
 
-    // as LevelSelectMain and LevelStartMain do: the MSDK object, the level chosen, then the loading screen
-    static LevelMain Enter(int level, System.Action save = null)
-    {
-        World.Start();
-        Random.InitState(3);
-        if (save != null) save();
-        Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
-        LoadSceneMain.SceneNumber = "Level" + level;
-        LoadSceneMain.SceneLevel = level;
-        EngineHost.LoadScene("LevelLoading");
-        EngineHost.Run(1.5f);
-        return TouchDotaConfig.GetCurrentLevel();
-    }
+    // seeded 3, through the loading screen
+    static LevelMain Enter(int level, System.Action save = null) { return World.EnterLevel(level, 3, save); }
 
     // draws a rune of the first living monster on screen; false (after a quarter second) when there is none
     static bool Kill(LevelMain level)
@@ -70,9 +48,9 @@ public class ModeTests
     {
         LevelMain level = Enter(0, () => TouchDotaConfig.unlimitedCount = 4);   // every 4th run is a night run
         int gold = XmlHelper.GetInstance().Golds;
-        Assert.Equal("Level0", Scene());
+        Assert.Equal("Level0", World.Scene);
         Assert.True(Find("Environment/model_castle_night").activeSelf && !Find("Environment/model_castle_day").activeSelf && Find("Lights/Lights_night").activeSelf);
-        Field(level, "arMedalScore").SetValue(level, 10f);        // the archer's medal at 10 points, not 100, to keep the run short
+        World.Field(level, "arMedalScore").SetValue(level, 10f);        // the archer's medal at 10 points, not 100, to keep the run short
         AudioSource music = level.GetComponent<AudioSource>();
 
         // kill as waves come: the boss wave holds spawning under boss music; coins fly to the counter; waves loop
@@ -81,16 +59,16 @@ public class ModeTests
         for (int lastBo = 0; !looped && Time.time < 60;)
         {
             Kill(level);
-            boss |= Get<bool>(level, "isPauseCreate") && music.clip.name == "boss_battle";
+            boss |= World.Get<bool>(level, "isPauseCreate") && music.clip.name == "boss_battle";
             coins |= EngineHost.AllObjects().Any(g => g.name == "jinbi" && g.activeInHierarchy && g.transform.position.y > 1.5f);
             foreach (Monster m in level.MonsterList) speeds.Add(m.SaveMonsterSpeed);
-            int bo = Get<int>(level, "currentBo");
+            int bo = World.Get<int>(level, "currentBo");
             looped = bo < lastBo;
             lastBo = bo;
         }
         Assert.True(boss && looped && coins && speeds.Count > 1);
         Assert.NotEqual("boss_battle", music.clip.name);
-        int score = Get<int>(level, "getScore"), got = Get<int>(level, "getGold");
+        int score = World.Get<int>(level, "getScore"), got = World.Get<int>(level, "getGold");
         EngineHost.Run(3f);
         Assert.False(Active("jinbi"));
         Assert.Equal(got.ToString(), Find("Canvas/GamePlaying/Gold/Text").GetComponent<Text>().text);
@@ -119,13 +97,13 @@ public class ModeTests
         });
         MethodInfo create = typeof(Level0Main).GetMethod("CreateFlySkillRune", Any);
         for (int i = 0; i < 8; i++) create.Invoke(level, null);   // every skill rune in flight at once
-        List<FlyRune> runes = Get<List<FlyRune>>(level, "flyRuneList");
+        List<FlyRune> runes = World.Get<List<FlyRune>>(level, "flyRuneList");
         EngineHost.Run(0.5f);
         Assert.Equal(new[] { "20001", "20005", "20006" }, runes.Where(r => r.isCanUse).Select(r => r.runeName).OrderBy(n => n));
         Assert.All(runes.Where(r => !r.isCanUse), r => Assert.Equal(Color.grey, r.GetComponent<MeshRenderer>().material.color));
 
         // the owned robot runs in from its rest place, casts its damage skill at the aid place, and goes back
-        GameObject robot = Get<GameObject>(level, "hero_Robot");
+        GameObject robot = World.Get<GameObject>(level, "hero_Robot");
         Commands.Draw(Stroke("20005"));
         EngineHost.Run(1.5f);
         Assert.True(robot.activeSelf && robot.transform.position == Find("Environment/AidPos").transform.position && Active("robot_yuanzidan"));
@@ -150,13 +128,13 @@ public class ModeTests
     public void Tutorial1003HoldsSpawningWhileItsLoneMonsterLivesAndPlaysItsDemo()
     {
         LevelMain level = Enter(1003);
-        Assert.Equal("LevelDay", Scene());
+        Assert.Equal("LevelDay", World.Scene);
         GameObject hand = Find("drawGesture");
         Animator demo = hand.GetComponent<Animator>();
         EngineHost.Run(3f);
         Assert.Single(level.MonsterList);
-        Assert.True(Get<bool>(level, "isPauseCreate") && hand.activeSelf && demo.GetCurrentAnimatorStateInfo(0).IsName("Gesture"));
-        Assert.True(Get<int>(hand.GetComponent<GestrueController>(), "loopTime") >= 2);   // the demo loops, its trail cleared each time
+        Assert.True(World.Get<bool>(level, "isPauseCreate") && hand.activeSelf && demo.GetCurrentAnimatorStateInfo(0).IsName("Gesture"));
+        Assert.True(World.Get<int>(hand.GetComponent<GestrueController>(), "loopTime") >= 2);   // the demo loops, its trail cleared each time
 
         // its death lets the waves go on; the second lone monster brings the second demo
         bool second = false;
@@ -164,7 +142,7 @@ public class ModeTests
         {
             if (!hand.activeSelf || level.MonsterList.Count != 1 || level.MonsterList[0].transform.position.x < 7.5f) Kill(level);
             else EngineHost.Run(0.25f);
-            second |= hand.activeSelf && demo.GetCurrentAnimatorStateInfo(0).IsName("Gesture_2") && Get<bool>(level, "isPauseCreate");
+            second |= hand.activeSelf && demo.GetCurrentAnimatorStateInfo(0).IsName("Gesture_2") && World.Get<bool>(level, "isPauseCreate");
         }
         Assert.True(second && Find("Canvas/WinPanelBg").activeSelf && !hand.activeSelf);
         Assert.Empty(EngineHost.Exceptions);
@@ -174,7 +152,7 @@ public class ModeTests
     public void NightSubLevelPlaysNightMusicAndRunsToItsWin()
     {
         LevelMain level = Enter(1002);
-        Assert.Equal("LevelNight", Scene());
+        Assert.Equal("LevelNight", World.Scene);
         Assert.Equal("level_night", level.GetComponent<AudioSource>().clip.name);
         Assert.True(PlayToEnd(level, true));
         EngineHost.Run(4f);
@@ -203,7 +181,7 @@ public class ModeTests
         Commands.Click("Canvas/GamePlaying/Penal_Pause/Bt_Pause");
         Commands.Click("Canvas/GamePlaying/Penal_Pause/blackMask/root_pause/back");
         EngineHost.Run(1f);
-        Assert.Equal("LevelSelect", Scene());
+        Assert.Equal("LevelSelect", World.Scene);
         Assert.Equal(1f, Time.timeScale);
         Assert.Empty(EngineHost.Exceptions);
     }
@@ -226,7 +204,7 @@ public class ModeTests
             Assert.Equal(!retry, PlayToEnd(level, !retry));
             Commands.Click(button);
             EngineHost.Run(1.5f);
-            Assert.Equal(scene, Scene());
+            Assert.Equal(scene, World.Scene);
             if (next >= 0) Assert.Equal(next, TouchDotaConfig.GetCurrentLevel().currentLevel);
             Assert.Empty(EngineHost.Exceptions);
         }
@@ -268,9 +246,9 @@ public class ModeTests
     public void ComboCounterEffectsAndWordsComeAndGoAsTheirScriptsSay()
     {
         LevelMain level = Enter(0);
-        int gold = Get<int>(level, "getGold");
+        int gold = World.Get<int>(level, "getGold");
         Commands.Draw(Stroke(SharedRune(level)));                 // one rune on two monsters: a combo
-        GameObject combo = Get<GameObject>(level, "comboObj");
+        GameObject combo = World.Get<GameObject>(level, "comboObj");
         Assert.True(combo.activeSelf);
         Assert.Equal("x1", combo.transform.Find("Text").GetComponent<Text>().text);
         Assert.True(Active("qipaobaozha"));                        // the runes' bursts, gone after their second
@@ -278,7 +256,7 @@ public class ModeTests
         Assert.False(Active("qipaobaozha"));
         EngineHost.Run(2f);                                        // the counter leaves after 2 s and its count is gold in endless mode
         Assert.False(combo.activeSelf);
-        Assert.Equal(gold + 1, Get<int>(level, "getGold"));
+        Assert.Equal(gold + 1, World.Get<int>(level, "getGold"));
 
         Commands.Draw(Stroke(SharedRune(level)));                 // the next combo shows for its 2 s again
         EngineHost.Run(1.5f);

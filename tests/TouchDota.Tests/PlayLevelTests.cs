@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -28,22 +27,8 @@ public class PlayLevelTests
         Commands.Draw(points.ToArray());
     }
 
-    static LevelMain Enter(int seed)
-    {
-        World.Start();
-        XmlHelper.GetInstance().ChangeNodeAttribute("level", "number", "1");   // level 1 is the furthest one open
-        Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
-        LoadSceneMain.SceneNumber = "Level1";
-        LoadSceneMain.SceneLevel = 1;
-        EngineHost.LoadScene("LevelLoading");
-        Random.InitState(seed);
-        EngineHost.Run(1.5f);
-        return TouchDotaConfig.GetCurrentLevel();
-    }
-
-    static int Field(LevelMain level, string name) => (int)typeof(LevelMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(level);
-
-    static bool Shown(string path) => Commands.Find(path).activeInHierarchy;
+    // level 1 the furthest one open
+    static LevelMain Enter(int seed) => World.EnterLevel(1, seed, () => World.Save.ChangeNodeAttribute("level", "number", "1"));
 
     static List<string> Runes(Monster m) => m.RuneList.Where(r => !r.IsDestroy).Select(r => r.RuneType).ToList();
 
@@ -58,8 +43,8 @@ public class PlayLevelTests
         EngineHost.Run(1f);
         Assert.True(first.IsDie && first.IsKilled);
         Assert.DoesNotContain(first, level.MonsterList);
-        Assert.Equal(1, Field(level, "getScore"));
-        Assert.True(Field(level, "getGold") > 0);
+        Assert.Equal(1, World.Get<int>(level, "getScore"));
+        Assert.True(World.Get<int>(level, "getGold") > 0);
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -90,11 +75,11 @@ public class PlayLevelTests
         Assert.Equal(3, castle.HP);
         while (castle.HP == 3 && Time.time < 30f) EngineHost.Step();
         Assert.Equal(2, castle.HP);
-        Assert.True(Shown("Canvas/GamePlaying/levelstar/star2") && !Shown("Canvas/GamePlaying/levelstar/star3"));
+        Assert.True(World.Shown("Canvas/GamePlaying/levelstar/star2") && !World.Shown("Canvas/GamePlaying/levelstar/star3"));
         EngineHost.Run(12f);
         Assert.Equal(0, castle.HP);
-        Assert.True(Shown("Canvas/FailPanel"));
-        Assert.False(Shown("Canvas/WinPanelBg"));
+        Assert.True(World.Shown("Canvas/FailPanel"));
+        Assert.False(World.Shown("Canvas/WinPanelBg"));
         Assert.False(DCGesture.instance.isGestureEnable);
         Assert.Empty(EngineHost.Exceptions);
     }
@@ -103,13 +88,13 @@ public class PlayLevelTests
     public void ClearingEveryWaveWinsAndUnlocksTheNextLevel()
     {
         LevelMain level = Enter(1);
-        while (!Shown("Canvas/WinPanelBg") && !Shown("Canvas/FailPanel") && Time.time < 60f)
+        while (!World.Shown("Canvas/WinPanelBg") && !World.Shown("Canvas/FailPanel") && Time.time < 60f)
         {
             Monster next = level.MonsterList.Where(m => m.gameObject.activeSelf && Runes(m).Count > 0).OrderBy(m => m.transform.position.x).FirstOrDefault();
             if (next != null && next.transform.position.x < 8.5f) Draw(Runes(next)[0]);
             else EngineHost.Run(0.2f);
         }
-        Assert.True(Shown("Canvas/WinPanelBg"));
+        Assert.True(World.Shown("Canvas/WinPanelBg"));
         XmlHelper save = XmlHelper.GetInstance();
         save.ReadeConfigFile();
         Assert.True(save.dic_levelInfo["level1"].clear);

@@ -1,10 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using com.ixmevex.main;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.SocialPlatforms;
 using Xunit;
 
@@ -17,19 +15,7 @@ public class ServiceTests
         YYMain.AnswerPaidForTest = false;
     }
 
-    static string Scene { get { return SceneManager.GetActiveScene().name; } }
-
     static bool Active(string path) { return Commands.Find(path).activeSelf; }
-
-    // The start screen, after the logos, logged in with the button's platform.
-    static string Login(string button, RuntimePlatform platform = RuntimePlatform.Android)
-    {
-        string save = World.Start("LevelStart", platform);
-        EngineHost.Run(3f);
-        Commands.Click("Canvas/BG/Bt_Login/" + button);
-        EngineHost.Run(0.2f);
-        return save;
-    }
 
     // Level 1 through the loading screen, each monster's rune drawn as its template until the win panel shows.
     static void WinLevel1()
@@ -40,8 +26,7 @@ public class ServiceTests
         {
             Monster m = level.MonsterList.FirstOrDefault(x => x.RuneList.Count > 0);
             if (m == null) { EngineHost.Run(0.25f); continue; }
-            var points = (List<Point2D>)typeof(SampleGestures_V100).GetMethod("getGesture" + m.RuneList[0].RuneType).Invoke(new SampleGestures_V100(), null);
-            Commands.Draw(points.Select(p => new Vector3((float)p.x, (float)p.y, 0)).ToArray());
+            Commands.Draw(World.Stroke(m.RuneList[0].RuneType));
         }
         Assert.True(Active("Canvas/WinPanelBg"));
         EngineHost.Run(3f);
@@ -49,11 +34,8 @@ public class ServiceTests
 
     static void OpenLevel1()
     {
-        LoadSceneMain.SceneNumber = "Level1";
-        LoadSceneMain.SceneLevel = 1;
-        EngineHost.LoadScene("LevelLoading");
-        EngineHost.Run(1.5f);
-        Assert.Equal("Level1", Scene);
+        World.OpenLevel(1);
+        Assert.Equal("Level1", World.Scene);
     }
 
     [Theory]
@@ -62,11 +44,11 @@ public class ServiceTests
     [InlineData("yklogin", "", "PlayerData_yk.yy")]
     public void EachPlatformLogsInAndEntersTheGame(string button, string openId, string saveFile)
     {
-        string save = Login(button);
+        string save = World.Login(button, after: 0.2f);
         Assert.Equal(openId, MSDKtest.Instance.Openid);
         Assert.False(Active("Canvas/BG/Bt_Login"));
         Commands.Click("Canvas/BG/touch");
-        Assert.Equal("LevelSelect", Scene);
+        Assert.Equal("LevelSelect", World.Scene);
         Assert.True(File.Exists(Path.Combine(save, saveFile)));
         Assert.Empty(EngineHost.Exceptions);
     }
@@ -74,12 +56,12 @@ public class ServiceTests
     [Fact]
     public void LoggingOutReturnsToTheStartScreensLoginButtons()
     {
-        Login("qqlogin");
+        World.Login("qqlogin", after: 0.2f);
         Commands.Click("Canvas/BG/touch");
         EngineHost.Run(1f);
         Commands.Click("Canvas/BG/bt_back");
         EngineHost.Run(2f);
-        Assert.Equal("LevelStart", Scene);
+        Assert.Equal("LevelStart", World.Scene);
         Assert.True(Active("Canvas/BG/touch"));
         Commands.Click("Canvas/BG/bt_setting");
         Commands.Click("Canvas/SettingPanel/bt_logout");
@@ -95,7 +77,7 @@ public class ServiceTests
     [InlineData("wxlogin")]
     public void SharingAWonLevelGrantsTheShareGoldOnce(string button)
     {
-        Login(button);
+        World.Login(button, after: 0.2f);
         WinLevel1();
         float gold = XmlHelper.GetInstance().Golds;
         Assert.True(Active("Canvas/WinPanelBg/bt/shareButton_1"));
@@ -113,7 +95,7 @@ public class ServiceTests
     [Fact]
     public void PurchasesInShopAndHeroScreenAreCancelledWithNothingGranted()
     {
-        Login("wxlogin");
+        World.Login("wxlogin", after: 0.2f);
         Commands.Click("Canvas/BG/touch");
         EngineHost.LoadScene("LevelShop");
         EngineHost.Step();
@@ -152,7 +134,7 @@ public class ServiceTests
             Environment.SetEnvironmentVariable(HttpOp.ReportUrlSetting, server.Url + "report");
             try
             {
-                Login("qqlogin");
+                World.Login("qqlogin", after: 0.2f);
                 WinLevel1();
                 EngineHost.ApplicationPause(true);
                 EngineHost.ApplicationPause(false);
@@ -174,7 +156,7 @@ public class ServiceTests
     [Fact]
     public void AchievementButtonOnIPhoneSignsInAndReportsScoreAndProgress()
     {
-        Login("yklogin", RuntimePlatform.IPhonePlayer);
+        World.Login("yklogin", RuntimePlatform.IPhonePlayer, 0.2f);
         Commands.Click("Canvas/BG/touch");
         XmlHelper.GetInstance().ChangeNodeAttribute("level0", "bestsc", "1234");
         EngineHost.Run(1f);

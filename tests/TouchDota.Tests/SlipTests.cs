@@ -7,30 +7,12 @@ using Xunit;
 // The slips of issue 8, each through the path that shows it.
 public class SlipTests
 {
-    static XmlHelper Save { get { return XmlHelper.GetInstance(); } }
-
-    // A level entered as LevelSelectMain and LoadSceneMain enter it.
-    static LevelMain Enter(string scene, int level)
-    {
-        Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
-        LoadSceneMain.SceneNumber = scene;
-        LoadSceneMain.SceneLevel = level;
-        EngineHost.LoadScene("LevelLoading");
-        EngineHost.Run(1.5f);
-        return TouchDotaConfig.GetCurrentLevel();
-    }
-
-    // Frames until done, at most a minute of game time.
-    static void StepUntil(System.Func<bool> done) { for (int f = 0; f < 45 * 60 && !done(); f++) EngineHost.Step(); }
-
     // Sub-level 1-2 (1004) plays in LevelNight: night music; each castle hit flashes it red and back; the third hit
     // loses the level and keeps the killing rune as lastdierune, leaving exceptrune alone.
     [Fact]
     public void NightSubLevelPlaysNightMusicFlashesTheCastleAndRemembersTheKillingRune()
     {
-        World.Start();
-        UnityEngine.Random.InitState(1);
-        LevelMain level = Enter("Level1004", 1004);
+        LevelMain level = World.EnterLevel(1004, 1);
         Assert.Equal("level_night", level.GetComponent<AudioSource>().clip.name);
         GamePlayer castle = Object.FindObjectOfType<GamePlayer>();
         string rune = null;
@@ -38,16 +20,16 @@ public class SlipTests
         Material wall = Commands.Find("Castle/model_castle").GetComponent<SkinnedMeshRenderer>().materials[0];
         for (int hit = 3; hit > 1; hit--)
         {
-            StepUntil(() => castle.HP < hit);
+            World.StepUntil(() => castle.HP < hit, 45 * 60);   // at most a minute
             EngineHost.Run(0.05f);
             Assert.Equal(Color.red, wall.color);
             EngineHost.Run(0.4f);
             Assert.Equal(Color.white, wall.color);
         }
-        StepUntil(() => castle.HP == 0);
-        Save.ReadeConfigFile();
-        Assert.Equal(int.Parse(rune) - 10000, Save.lastDieRune);
-        Assert.Equal(-1, Save.exceptRune);
+        World.StepUntil(() => castle.HP == 0, 45 * 60);   // at most a minute
+        World.Save.ReadeConfigFile();
+        Assert.Equal(int.Parse(rune) - 10000, World.Save.lastDieRune);
+        Assert.Equal(-1, World.Save.exceptRune);
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -55,9 +37,7 @@ public class SlipTests
     [Fact]
     public void EndlessHeroWithoutSkillHasNoSkillAndFlyRunesAreReused()
     {
-        World.Start();
-        Save.ChangeNodeAttribute("archer", "weapon", "true");
-        LevelMain level = Enter("Level0", 0);
+        LevelMain level = World.EnterLevel(0, save: () => World.Save.ChangeNodeAttribute("archer", "weapon", "true"));
         Assert.True(level.selectHeroScr.IsHaveWeapon);
         Assert.False(level.selectHeroScr.isControllSkillOpen);
         GameObject rune = ObjectPool.GetInstance().GetObject("flyRune3D", Vector3.zero, Quaternion.identity, ObjectPool.PrefabType.Effect);
@@ -73,12 +53,10 @@ public class SlipTests
     [Fact]
     public void GuestKeepsUserIdAndHeroScreenLocksCasterAndPaysPushGold()
     {
-        World.Start("LevelStart");
-        EngineHost.Run(3f);
-        Commands.Click("Canvas/BG/Bt_Login/yklogin");
-        Assert.Equal(GUIDHelper.Instance.Guid, Save.Userid);
-        Save.ChangeNodeAttribute("caster", "exit", "true");
-        Save.ChangeNodeAttribute("shop", "money", "6");
+        World.Login();
+        Assert.Equal(GUIDHelper.Instance.Guid, World.Save.Userid);
+        World.Save.ChangeNodeAttribute("caster", "exit", "true");
+        World.Save.ChangeNodeAttribute("shop", "money", "6");
         EngineHost.LoadScene("LevelHero");
         EngineHost.Run(1f);
         const string cards = "Canvas/BG/Middlepanel/ScrollerPanel/Content/";

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 using Object = UnityEngine.Object;
 
@@ -10,34 +8,6 @@ using Object = UnityEngine.Object;
 // of their tables: the skeleton king, the boar king, the pirate captain, the gorilla, the elite monkey and the thief.
 public class StoryLevelTests1to5
 {
-    static LevelMain Enter(int n, string hero)
-    {
-        World.Start();
-        UnityEngine.Random.InitState(n);
-        Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
-        XmlHelper.GetInstance().ChangeNodeAttribute("hero", "usehero", hero);
-        XmlHelper.GetInstance().ChangeNodeAttribute(hero, "exit", "true");
-        LoadSceneMain.SceneNumber = "Level" + n;
-        LoadSceneMain.SceneLevel = n;
-        EngineHost.LoadScene("LevelLoading");
-        EngineHost.Run(1.5f);
-        Assert.Equal("Level" + n, SceneManager.GetActiveScene().name);
-        return TouchDotaConfig.GetCurrentLevel();
-    }
-
-    // A field the level or a boss keeps to itself (wave number, story flags).
-    static T Get<T>(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-            if (f != null) return (T)f.GetValue(o);
-        }
-        throw new MissingFieldException(name);
-    }
-
-    static bool Shown(string path) { return Commands.Find(path).activeInHierarchy; }
-
     static Monster Named(LevelMain l, string name) { return l.MonsterList.FirstOrDefault(m => m.name == name); }
 
     static void Until(Func<bool> done, float limit = 55f)
@@ -60,9 +30,9 @@ public class StoryLevelTests1to5
     // Normal play until the boss wave: the banner and the boss music come at the script's own wave number.
     static Monster PlayToBoss(LevelMain l, int bannerWave)
     {
-        Play(l, () => Get<int>(l, "currentBo") == bannerWave);
+        Play(l, () => World.Get<int>(l, "currentBo") == bannerWave);
         Assert.DoesNotContain(l.MonsterList, m => m.IsBoss);
-        Assert.True(Shown("Canvas/GamePlaying/BossComing"));
+        Assert.True(World.Shown("Canvas/GamePlaying/BossComing"));
         Assert.Equal("boss_battle", l.GetComponent<AudioSource>().clip.name);
         Until(() => l.MonsterList.Any(m => m.IsBoss));
         return l.MonsterList.Single(m => m.IsBoss);
@@ -70,8 +40,8 @@ public class StoryLevelTests1to5
 
     static void PlayToWin(LevelMain l)
     {
-        Play(l, () => Shown("Canvas/WinPanelBg") || Shown("Canvas/FailPanel"));
-        Assert.True(Shown("Canvas/WinPanelBg"));
+        Play(l, () => World.Shown("Canvas/WinPanelBg") || World.Shown("Canvas/FailPanel"));
+        Assert.True(World.Shown("Canvas/WinPanelBg"));
         Assert.Empty(EngineHost.Exceptions);
     }
 
@@ -81,7 +51,7 @@ public class StoryLevelTests1to5
     [Fact]
     public void Level1ThiefCoinsAndSkeletonKingToTheWin()
     {
-        LevelMain l = Enter(1, "archer");
+        LevelMain l = World.EnterStory(1, "archer");
         Play(l, () => Named(l, "2boss_daobaozhe") != null);
         Monster thief = Named(l, "2boss_daobaozhe");
         Play(l, () => !thief.gameObject.activeSelf);
@@ -115,7 +85,7 @@ public class StoryLevelTests1to5
     [Fact]
     public void Level1ThiefEscapesThenDefeatAndTheRetryIsSlower()
     {
-        LevelMain l = Enter(1, "archer");
+        LevelMain l = World.EnterStory(1, "archer");
         Until(() => Named(l, "2boss_daobaozhe") != null);
         Monster thief = Named(l, "2boss_daobaozhe");
         Until(() => Object.FindObjectOfType<Boss_daobaozhe_door>() != null);
@@ -127,11 +97,11 @@ public class StoryLevelTests1to5
         EngineHost.Run(1.1f);
         Assert.False(door.gameObject.activeSelf);
 
-        Until(() => Shown("Canvas/FailPanel"));
-        Assert.False(Shown("Canvas_Guide"));
+        Until(() => World.Shown("Canvas/FailPanel"));
+        Assert.False(World.Shown("Canvas_Guide"));
         Commands.Click("Canvas/FailPanel/bt/againButton");
         EngineHost.Run(3f);
-        Assert.Equal("Level1", SceneManager.GetActiveScene().name);
+        Assert.Equal("Level1", World.Scene);
         Assert.Equal(0.9f, TouchDotaConfig.allSpeed, 3);
         Monster first = TouchDotaConfig.GetCurrentLevel().MonsterList[0];
         Assert.Equal(200 * 0.005f * 0.9f, first.SaveMonsterSpeed, 3);
@@ -145,11 +115,11 @@ public class StoryLevelTests1to5
     [Fact]
     public void Level2BoarKingIntroMonkeyLeapAndBoarKingCharge()
     {
-        LevelMain l = Enter(2, "caster");
+        LevelMain l = World.EnterStory(2, "caster");
         Monster boar = Named(l, "2boss_yezhuwang");
         Assert.True(boar.isInvincible && !DCGesture.instance.isGestureEnable);
         Until(() => Object.FindObjectsOfType<Hero_Archer>().Length == 1);
-        Until(() => Get<bool>(l, "isStoryOver"));
+        Until(() => World.Get<bool>(l, "isStoryOver"));
         Assert.False(boar.gameObject.activeSelf || l.MonsterList.Contains(boar));
         Assert.True(DCGesture.instance.isGestureEnable);
         Until(() => Object.FindObjectsOfType<Hero_Archer>().Length == 0);
@@ -180,12 +150,12 @@ public class StoryLevelTests1to5
     [Fact]
     public void Level3SkeletonAndCasterThunderIntroToTheWin()
     {
-        LevelMain l = Enter(3, "archer");
+        LevelMain l = World.EnterStory(3, "archer");
         Monster skeleton = Named(l, "2xiaokulou");
         Assert.Equal(-4.44f, skeleton.transform.position.x, 1);
         Until(() => Object.FindObjectsOfType<Hero_Caster>().Length == 1);
         Hero_Caster caster = Object.FindObjectOfType<Hero_Caster>();
-        Until(() => Get<bool>(l, "isStoryOver"));
+        Until(() => World.Get<bool>(l, "isStoryOver"));
         Assert.False(skeleton.gameObject.activeSelf || l.MonsterList.Contains(skeleton));
         Assert.True(DCGesture.instance.isGestureEnable && caster.IsHaveWeapon);
         Until(() => caster == null);
@@ -200,7 +170,7 @@ public class StoryLevelTests1to5
     [Fact]
     public void Level4CaptainMissilesAndRobotIntroToTheWin()
     {
-        LevelMain l = Enter(4, "archer");
+        LevelMain l = World.EnterStory(4, "archer");
         Monster captain = Named(l, "3boss_chuanzhang");
         Until(() => l.MonsterList.Count(m => m.name == "1daodan") == 3);
         Monster[] missiles = l.MonsterList.Where(m => m.name == "1daodan").ToArray();
@@ -208,7 +178,7 @@ public class StoryLevelTests1to5
         Until(() => missiles[0].MonsterSpeed == 4f);
         Assert.All(missiles, m => Assert.Equal(4f, m.MonsterSpeed));
         Until(() => Object.FindObjectsOfType<Robot_ji>().Length == 3);
-        Until(() => Get<bool>(l, "isStoryOver"));
+        Until(() => World.Get<bool>(l, "isStoryOver"));
         Assert.False(captain.gameObject.activeSelf || l.MonsterList.Contains(captain));
         Assert.True(DCGesture.instance.isGestureEnable);
         Until(() => Object.FindObjectsOfType<Hero_Robot>().Length == 0);
@@ -223,11 +193,11 @@ public class StoryLevelTests1to5
     [Fact]
     public void Level5GorillaAndSaberHammerIntroThenTheGorillaEatsABanana()
     {
-        LevelMain l = Enter(5, "archer");
+        LevelMain l = World.EnterStory(5, "archer");
         Until(() => Named(l, "2boss_daxingxing") != null);
         Monster gorilla = Named(l, "2boss_daxingxing");
         Until(() => l.MonsterList.Count(m => m.name == "2xiangjiao") == 3);
-        Until(() => Get<bool>(l, "isStoryOver"));
+        Until(() => World.Get<bool>(l, "isStoryOver"));
         Assert.False(gorilla.gameObject.activeSelf || l.MonsterList.Any(m => m.name == "2boss_daxingxing" || m.name == "2xiangjiao"));
         Assert.True(DCGesture.instance.isGestureEnable);
         Until(() => Object.FindObjectsOfType<Hero_Saber>().Length == 0);
@@ -253,11 +223,11 @@ public class StoryLevelTests1to5
     [InlineData(5, "saber")]
     public void OwnHeroPlaysTheIntroAndNormalPlayFollows(int n, string hero)
     {
-        LevelMain l = Enter(n, hero);
-        Until(() => Get<bool>(l, "isStoryOver"), 30f);
+        LevelMain l = World.EnterStory(n, hero);
+        Until(() => World.Get<bool>(l, "isStoryOver"), 30f);
         Assert.True(DCGesture.instance.isGestureEnable);
         Assert.Single(Object.FindObjectsOfType<Hero>());
-        Play(l, () => Get<int>(l, "currentBo") == 3);
+        Play(l, () => World.Get<int>(l, "currentBo") == 3);
         Assert.Empty(EngineHost.Exceptions);
     }
 }

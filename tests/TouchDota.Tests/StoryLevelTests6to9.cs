@@ -3,39 +3,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class StoryLevelTests6to9
 {
-    static LevelMain Enter(int n, string hero = "archer")
-    {
-        World.Start();
-        UnityEngine.Random.InitState(n);
-        XmlHelper.GetInstance().ChangeNodeAttribute("hero", "usehero", hero);
-        XmlHelper.GetInstance().ChangeNodeAttribute(hero, "exit", "true");
-        UnityEngine.Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
-        LoadSceneMain.SceneNumber = "Level" + n; LoadSceneMain.SceneLevel = n;
-        EngineHost.LoadScene("LevelLoading"); EngineHost.Run(1.5f);
-        Assert.Equal("Level" + n, SceneManager.GetActiveScene().name);
-        return TouchDotaConfig.GetCurrentLevel();
-    }
-
-    // A non-public field of the level or a boss (searched up the class chain).
-    static T F<T>(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            if (f != null) return (T)f.GetValue(o);
-        }
-        throw new MissingFieldException(o.GetType().Name, name);
-    }
-
-    static bool CanDraw() => F<bool>(DCGesture.instance, "isGestureEnable");
-    static int Bo(LevelMain l) => F<int>(l, "currentBo");
+    static bool CanDraw() => World.Get<bool>(DCGesture.instance, "isGestureEnable");
+    static int Bo(LevelMain l) => World.Get<int>(l, "currentBo");
     static List<Monster> Named(LevelMain l, string name) => l.MonsterList.Where(m => m.name == name).ToList();
 
     // The player draws every open rune on the monsters.
@@ -48,7 +22,7 @@ public class StoryLevelTests6to9
     // Quarter seconds of play (drawing when the player may) until `until` holds or the level is over.
     static void Play(LevelMain l, float seconds, Func<bool> until, bool draw = true)
     {
-        for (float t = 0; t < seconds && !F<bool>(l, "IsOver") && !until(); t += 0.25f)
+        for (float t = 0; t < seconds && !World.Get<bool>(l, "IsOver") && !until(); t += 0.25f)
         {
             EngineHost.Run(0.25f);
             if (draw && CanDraw() && !until()) Pop(l);
@@ -61,7 +35,7 @@ public class StoryLevelTests6to9
         int bo = -1; string clip = null;
         Play(l, 40, () =>
         {
-            if (bo < 0 && F<Component>(l, "ui_BossEnter").gameObject.activeSelf) { bo = Bo(l); clip = F<AudioSource>(l, "audioMain").clip.name; }
+            if (bo < 0 && World.Get<Component>(l, "ui_BossEnter").gameObject.activeSelf) { bo = Bo(l); clip = World.Get<AudioSource>(l, "audioMain").clip.name; }
             return Named(l, boss).Count > 0;
         });
         bannerBo = bo; music = clip;
@@ -71,16 +45,16 @@ public class StoryLevelTests6to9
     static void AssertWon(LevelMain l)
     {
         Play(l, 20, () => false);
-        Assert.True(F<bool>(l, "isWin"));
+        Assert.True(World.Get<bool>(l, "isWin"));
         Assert.Empty(EngineHost.Exceptions);
     }
 
-    static bool StoryOver(LevelMain l) => F<bool>(l, "isStoryOver");
+    static bool StoryOver(LevelMain l) => World.Get<bool>(l, "isStoryOver");
 
     [Fact]
     public void Level6SlimeStoryThenBannerAtWave44AndTheBossSlimeSplitsInTwoThenInEight()
     {
-        LevelMain l = Enter(6);   // archer: a robot is called in to split the slime
+        LevelMain l = World.EnterStory(6);   // archer: a robot is called in to split the slime
         int smalls = 0; bool robot = false;
         Play(l, 15, () =>
         {
@@ -88,13 +62,13 @@ public class StoryLevelTests6to9
             robot |= UnityEngine.Object.FindObjectsOfType<Hero_Robot>().Length > 0;
             return StoryOver(l);
         });
-        Assert.True(robot); Assert.Equal(8, smalls); Assert.True(StoryOver(l) && !F<bool>(l, "isPauseCreate") && CanDraw());
+        Assert.True(robot); Assert.Equal(8, smalls); Assert.True(StoryOver(l) && !World.Get<bool>(l, "isPauseCreate") && CanDraw());
 
         Monster boss = PlayToBoss(l, "2boss_shilaimu", out int bannerBo, out string music);
         Assert.Equal(44, bannerBo);
         Assert.Equal("boss_battle", music);
         float land = l.MonsterCreater_land.transform.position.y;
-        Play(l, 5, () => F<bool>(boss.GetComponent<Boss_shilaimu>(), "isRearchPos"), false);   // drops onto the land line
+        Play(l, 5, () => World.Get<bool>(boss.GetComponent<Boss_shilaimu>(), "isRearchPos"), false);   // drops onto the land line
         Assert.Equal(land, boss.transform.position.y, 1);
         float scale = boss.transform.Find("2boss_shilaimu").localScale.x;
         foreach ((int count, float part) in new[] { (2, 2f), (8, 4f) })
@@ -111,7 +85,7 @@ public class StoryLevelTests6to9
     [Fact]
     public void Level6WithTheRobotSelectedItsOwnDamageSkillSplitsTheStorySlime()
     {
-        LevelMain l = Enter(6, "robot");
+        LevelMain l = World.EnterStory(6, "robot");
         int smalls = 0, robots = 0;
         Play(l, 15, () =>
         {
@@ -128,10 +102,10 @@ public class StoryLevelTests6to9
     [Fact]
     public void Level7OctopusInkStoryThenBannerAtWave45AndTheBossOctopusInks()
     {
-        LevelMain l = Enter(7);
+        LevelMain l = World.EnterStory(7);
         int ink = 0;
         Play(l, 15, () => { ink = Math.Max(ink, Inks()); return StoryOver(l); });
-        Assert.Equal(1, ink); Assert.True(StoryOver(l) && !F<bool>(l, "isPauseCreate") && CanDraw());
+        Assert.Equal(1, ink); Assert.True(StoryOver(l) && !World.Get<bool>(l, "isPauseCreate") && CanDraw());
 
         Monster boss = PlayToBoss(l, "3boss_dazhangyu", out int bannerBo, out string music);
         Assert.Equal(45, bannerBo);
@@ -144,10 +118,10 @@ public class StoryLevelTests6to9
     [Fact]
     public void Level8DeathGodStoryThenBannerAtWave52AndTheBossHidesAndCallsEyeballs()
     {
-        LevelMain l = Enter(8);
+        LevelMain l = World.EnterStory(8);
         bool hid = false;
         Play(l, 15, () => { hid |= l.MonsterList.Any(m => m.anim.GetCurrentAnimatorStateInfo(0).IsName("Disappear")); return StoryOver(l); });
-        Assert.True(hid); Assert.True(StoryOver(l) && !F<bool>(l, "isPauseCreate") && CanDraw());
+        Assert.True(hid); Assert.True(StoryOver(l) && !World.Get<bool>(l, "isPauseCreate") && CanDraw());
 
         Monster boss = PlayToBoss(l, "3boss_sishen", out int bannerBo, out string music);
         Assert.Equal(52, bannerBo);
@@ -164,10 +138,10 @@ public class StoryLevelTests6to9
     [Fact]
     public void Level9TransformerAttacksWithSawGunAndHammerThenTheHeroesComeInAndItDies()
     {
-        LevelMain l = Enter(9);   // archer: caster, robot and saber come in at the end
-        Assert.Equal("boss_battle", F<AudioSource>(l, "audioMain").clip.name);
+        LevelMain l = World.EnterStory(9);   // archer: caster, robot and saber come in at the end
+        Assert.Equal("boss_battle", World.Get<AudioSource>(l, "audioMain").clip.name);
         Monster boss = Named(l, "2boss_bianxingjingang").Single();
-        Assert.True(F<Component>(l, "ui_BossEnter").gameObject.activeSelf);
+        Assert.True(World.Get<Component>(l, "ui_BossEnter").gameObject.activeSelf);
         var seen = new HashSet<string>();
         bool bigGun = false, red = false;
         Play(l, 60, () =>
@@ -179,7 +153,7 @@ public class StoryLevelTests6to9
             return !boss.gameObject.activeSelf;
         });
         Assert.Superset(new HashSet<string> { "1saw", "1daodan", "1hummer", "caster", "robot", "saber" }, seen);
-        Assert.True(bigGun && red && F<bool>(l, "isGetGrown"));
+        Assert.True(bigGun && red && World.Get<bool>(l, "isGetGrown"));
         AssertWon(l);
     }
 }

@@ -9,7 +9,7 @@ namespace com.ixmevex.main
     public static class YYMain
     {
         // What MSDKtest.GoOnFail takes as a cancelled payment: any code but 1018 (auth expired) and 10086 (logged out).
-        public const string PayCancelledCode = "-1";
+        const string PayCancelledCode = "-1";
 
         // Every call: the method name and its arguments.
         public static readonly List<string> Calls = new List<string>();

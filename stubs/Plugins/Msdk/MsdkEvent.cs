@@ -16,25 +16,17 @@ namespace Msdk
         // One per world: a fresh engine world starts without the old scene's listeners.
         public static MsdkEvent Instance
         {
-            get
-            {
-                PluginAnswers answers = PluginAnswers.Current;
-                if (answers.msdkEvent == null)
-                    answers.msdkEvent = new MsdkEvent();
-                return answers.msdkEvent;
-            }
+            get { return PluginAnswers.Current.msdkEvent ?? (PluginAnswers.Current.msdkEvent = new MsdkEvent()); }
         }
 
         internal void RaiseLogin(LoginRet ret)
         {
-            if (LoginEvent != null)
-                LoginEvent(ret);
+            LoginEvent?.Invoke(ret);
         }
 
         internal void RaiseShare(ShareRet ret)
         {
-            if (ShareEvent != null)
-                ShareEvent(ret);
+            ShareEvent?.Invoke(ret);
         }
     }
 }

@@ -4,6 +4,5 @@ namespace Msdk
     public class ShareRet
     {
         public int flag;
-        public int platform;
     }
 }

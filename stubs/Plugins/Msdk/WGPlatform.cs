@@ -5,18 +5,10 @@ namespace Msdk
 {
     public class WGPlatform
     {
-        // The local player's id; open ids are "qq_" / "wx_" / "yk_" + this.
-        public static string LocalId = "localplayer";
+        // Open ids are "qq_" / "wx_" / "yk_" + this.
+        const string LocalId = "localplayer";
 
-        // WGGetLoginRecord's flag when nobody is logged in (not Succ).
-        const int NoRecordFlag = -1;
-
-        static readonly WGPlatform instance = new WGPlatform();
-
-        public static WGPlatform Instance
-        {
-            get { return instance; }
-        }
+        public static WGPlatform Instance { get; } = new WGPlatform();
 
         public void Init()
         {
@@ -26,18 +18,13 @@ namespace Msdk
         {
         }
 
-        // Answers through MsdkEvent.LoginEvent with an account of that platform.
+        // Answers through MsdkEvent.LoginEvent with an account of that platform (with platform None: nobody signed in).
         public void WGLogin(ePlatform platform)
         {
-            if (platform == ePlatform.ePlatform_None)
-            {
-                // No platform chosen: nobody to sign in.
-                PluginAnswers.Later(() => MsdkEvent.Instance.RaiseLogin(Nobody()));
-                return;
-            }
-            LoginRet ret = MakeAccount(platform);
-            PluginAnswers.Current.loginRecord = ret;
-            PluginAnswers.Later(() => MsdkEvent.Instance.RaiseLogin(Copy(ret)));
+            LoginRet ret = platform == ePlatform.ePlatform_None ? Nobody() : MakeAccount(platform);
+            if (platform != ePlatform.ePlatform_None)
+                PluginAnswers.Current.loginRecord = ret;
+            PluginAnswers.Later(() => MsdkEvent.Instance.RaiseLogin(ret));
         }
 
         public void WGQrCodeLogin(ePlatform platform)
@@ -53,16 +40,13 @@ namespace Msdk
         // The logged-in account; when nobody is, a record with flag != Succ, platform None and an empty open id.
         public LoginRet WGGetLoginRecord()
         {
-            LoginRet record = PluginAnswers.Current.loginRecord;
-            if (record != null)
-                return Copy(record);
-            return Nobody();
+            return PluginAnswers.Current.loginRecord ?? Nobody();
         }
 
         static LoginRet Nobody()
         {
             LoginRet none = new LoginRet();
-            none.flag = NoRecordFlag;
+            none.flag = -1;
             none.platform = (int)ePlatform.ePlatform_None;
             return none;
         }
@@ -80,20 +64,19 @@ namespace Msdk
 
         public void WGSendToQQWithPhoto(eQQScene scene, string imgFilePath)
         {
-            AnswerShare(ePlatform.ePlatform_QQ);
+            AnswerShare();
         }
 
         public void WGSendToWeixinWithPhoto(eWechatScene scene, string mediaTagName, byte[] imgData, int imgDataLen,
             string messageExt, string messageAction)
         {
-            AnswerShare(ePlatform.ePlatform_Weixin);
+            AnswerShare();
         }
 
-        static void AnswerShare(ePlatform platform)
+        static void AnswerShare()
         {
             ShareRet ret = new ShareRet();
             ret.flag = (int)eFlag.Succ;
-            ret.platform = (int)platform;
             PluginAnswers.Later(() => MsdkEvent.Instance.RaiseShare(ret));
         }
 
@@ -118,20 +101,6 @@ namespace Msdk
             else if (platform == ePlatform.ePlatform_Weixin)
                 ret.token[(int)eTokenType.eToken_WX_AccessToken] = "wx_access_" + LocalId;
             return ret;
-        }
-
-        static LoginRet Copy(LoginRet r)
-        {
-            LoginRet c = new LoginRet();
-            c.flag = r.flag;
-            c.platform = r.platform;
-            c.open_id = r.open_id;
-            c.user_id = r.user_id;
-            c.pf = r.pf;
-            c.pf_key = r.pf_key;
-            foreach (var kv in r.token)
-                c.token[kv.Key] = kv.Value;
-            return c;
         }
     }
 }

@@ -4,9 +4,9 @@ namespace Msdk
     public class WakeupRet
     {
         public int flag;
-        public string desc = string.Empty;
+        public string desc;
         public int platform;
-        public string open_id = string.Empty;
-        public string messageExt = string.Empty;
+        public string open_id;
+        public string messageExt;
     }
 }

@@ -5,28 +5,23 @@ namespace QFramework
 {
     public abstract class QMonoSingleton<T> : MonoBehaviour where T : QMonoSingleton<T>
     {
-        protected static T mInstance;
+        static T instance;
 
         public static T Instance
         {
             get
             {
-                if (mInstance == null)
+                if (instance == null)
+                    instance = FindObjectOfType<T>();
+                if (instance == null)
                 {
-                    mInstance = Object.FindObjectOfType<T>();
-                    if (mInstance == null)
-                    {
-                        GameObject obj = new GameObject(typeof(T).Name);
-                        Object.DontDestroyOnLoad(obj);
-                        mInstance = obj.AddComponent<T>();
-                    }
+                    GameObject obj = new GameObject(typeof(T).Name);
+                    DontDestroyOnLoad(obj);
+                    instance = obj.AddComponent<T>();
                 }
-                return mInstance;
+                return instance;
             }
-            protected set
-            {
-                mInstance = value;
-            }
+            protected set { instance = value; }
         }
     }
 }

@@ -1,46 +1,21 @@
-// Stand-in for QFramework's QSingleton<T>: a plain singleton made through T's non-public parameterless constructor.
+// Stand-in for QFramework's QSingleton<T>: a plain singleton made through T's parameterless constructor (private, or the implicit one).
 using System;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace QFramework
 {
     public abstract class QSingleton<T> where T : QSingleton<T>
     {
-        protected static T mInstance;
-        static readonly object mLock = new object();
-
-        protected QSingleton()
-        {
-        }
+        static T instance;
 
         public static T Instance
         {
             get
             {
-                lock (mLock)
-                {
-                    if (mInstance == null)
-                        mInstance = Create();
-                }
-                return mInstance;
-            }
-        }
-
-        static T Create()
-        {
-            ConstructorInfo ctor = typeof(T).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public,
-                null, Type.EmptyTypes, null);
-            if (ctor == null)
-                throw new Exception("Non-Public Constructor() not found! in " + typeof(T));
-            try
-            {
-                return (T)ctor.Invoke(null);
-            }
-            catch (TargetInvocationException e) when (e.InnerException != null)
-            {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
+                if (instance == null)
+                    instance = (T)Activator.CreateInstance(typeof(T),
+                        BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions, null, null, null);
+                return instance;
             }
         }
     }

@@ -36,24 +36,14 @@ namespace PluginStandIns
             Current.pending.Add(answer);
         }
 
+        // The answers waiting as this Update starts (not those they queue); if one throws, the rest stay for the next frame.
         void Update()
         {
-            if (pending.Count == 0)
-                return;
-            Action[] batch = pending.ToArray();
-            pending.Clear();
-            for (int i = 0; i < batch.Length; i++)
+            for (int n = pending.Count; n > 0; n--)
             {
-                try
-                {
-                    batch[i]();
-                }
-                catch
-                {
-                    // The answers after a failing one still come, on the next frame.
-                    pending.InsertRange(0, new ArraySegment<Action>(batch, i + 1, batch.Length - i - 1));
-                    throw;
-                }
+                Action answer = pending[0];
+                pending.RemoveAt(0);
+                answer();
             }
         }
     }

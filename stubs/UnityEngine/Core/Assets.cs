@@ -14,7 +14,6 @@ namespace UnityEngine
         public TextAsset() { }
         public TextAsset(string text) { this.text = text; }
         public string text { get; internal set; } = "";
-        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
         public override string ToString() { return text; }
     }
     public partial class Texture : Object
@@ -39,8 +38,6 @@ namespace UnityEngine
     {
         internal readonly Dictionary<string, string[]> deps = new Dictionary<string, string[]>();
         public string[] GetAllDependencies(string assetBundleName) { string[] d; return deps.TryGetValue(assetBundleName, out d) ? d : new string[0]; }
-        public string[] GetDirectDependencies(string assetBundleName) { return GetAllDependencies(assetBundleName); }
-        public string[] GetAllAssetBundles() { return deps.Keys.ToArray(); }
     }
 
     static class AssetFiles
@@ -111,7 +108,6 @@ namespace UnityEngine
             return o != null && AssetFiles.Fits(o, systemTypeInstance) ? o : null;
         }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true }; }
-        public static void UnloadAsset(Object assetToUnload) { }
     }
 
     public partial class AssetBundle : Object
@@ -148,15 +144,12 @@ namespace UnityEngine
 
         IEnumerable<string> Files() { return Directory.GetFiles(folder).OrderBy(f => f, StringComparer.Ordinal); }
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
-        public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
         public Object LoadAsset(string name, Type type)
         {
             string file = Files().FirstOrDefault(f => string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase));
             Object o = file == null ? null : AssetFiles.Load(file, type);
             return o != null && AssetFiles.Fits(o, type) ? o : null;
         }
-        public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
-        public T[] LoadAllAssets<T>() where T : Object { return LoadAllAssets(typeof(T)).Cast<T>().ToArray(); }
         public Object[] LoadAllAssets(Type type)
         {
             // A picture is a texture, and also a sprite where any asset is asked for, as Unity's sprite textures are.
@@ -168,13 +161,6 @@ namespace UnityEngine
         public AssetBundleRequest LoadAllAssetsAsync(Type type)
         {
             var r = new AssetBundleRequest { allAssets = LoadAllAssets(type) };
-            r.isDone = true;
-            return r;
-        }
-        public AssetBundleRequest LoadAssetAsync(string name, Type type)
-        {
-            Object o = LoadAsset(name, type);
-            var r = new AssetBundleRequest { allAssets = o == null ? new Object[0] : new[] { o } };
             r.isDone = true;
             return r;
         }
@@ -228,7 +214,6 @@ namespace UnityEngine
                     switch (left)
                     {
                         case "tag": go.tag = value; continue;
-                        case "layer": go.layer = int.Parse(value); continue;
                         case "active": go.m_ActiveSelf = bool.Parse(value); continue;
                     }
                     int dot = left.LastIndexOf('.');

@@ -30,10 +30,14 @@ namespace UnityEngine
         internal static bool LoadingAsset;
         internal static int frameCount;
 
-        class InvokeEntry { public MonoBehaviour Owner; public string Name; public float At; public float Repeat; }
+        class InvokeEntry { public MonoBehaviour Owner; public string Name; public float At; }
 
         public static void Reset(string persistentDataPath, RuntimePlatform platform = RuntimePlatform.Android)
         {
+            // Android, the game's own target, or IPhonePlayer for the iOS-only code; never a desktop or editor
+            // platform, on which the game grants purchases without payment.
+            if (platform != RuntimePlatform.Android && platform != RuntimePlatform.IPhonePlayer)
+                throw new ArgumentException("The stand-in runs the game as on Android or IPhonePlayer, not " + platform);
             foreach (GameObject r in roots.ToArray())
                 foreach (GameObject g in r.transform.SelfAndDescendants())
                 {
@@ -144,7 +148,6 @@ namespace UnityEngine
         // ---- world ----
         internal static void AddRoot(GameObject go) { if (!roots.Contains(go)) roots.Add(go); }
         internal static void RemoveRoot(GameObject go) { roots.Remove(go); }
-        internal static int RootIndex(GameObject go) { return roots.IndexOf(go); }
         internal static IEnumerable<GameObject> Roots() { return roots.Where(r => !r.m_Destroyed).ToArray(); }
         internal static IEnumerable<GameObject> AllObjects() { return Roots().SelectMany(r => r.transform.SelfAndDescendants()).ToArray(); }
         internal static void Track(MonoBehaviour mb)
@@ -228,7 +231,7 @@ namespace UnityEngine
         // ---- coroutines ----
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
         {
-            var c = new Coroutine { Owner = owner, Routine = routine, MethodName = methodName };
+            var c = new Coroutine { Owner = owner, MethodName = methodName };
             c.Stack.Push(routine);
             coroutines.Add(c);
             Advance(c);
@@ -253,7 +256,7 @@ namespace UnityEngine
                 {
                     case Coroutine other: ready = other.Done; break;
                     case AsyncOperation op: ready = op.isDone; break;
-                    default: ready = c.Realtime ? Time.realtimeSinceStartup >= c.Until : Time.time >= c.Until && c.WaitFrame < frameCount; break;
+                    default: ready = Time.time >= c.Until && c.WaitFrame < frameCount; break;
                 }
                 if (ready) Advance(c);
                 if (c.Done) coroutines.Remove(c);
@@ -262,7 +265,7 @@ namespace UnityEngine
 
         static void Advance(Coroutine c)
         {
-            c.Wait = null; c.EndOfFrame = false; c.Realtime = false; c.Until = 0;
+            c.Wait = null; c.EndOfFrame = false; c.Until = 0;
             while (true)
             {
                 if (c.Done) return;
@@ -278,7 +281,6 @@ namespace UnityEngine
                 switch (y)
                 {
                     case WaitForSeconds w: c.Until = Time.time + w.m_Seconds; return;
-                    case WaitForSecondsRealtime w: c.Realtime = true; c.Until = Time.realtimeSinceStartup + w.waitTime; return;
                     case WaitForEndOfFrame _: c.EndOfFrame = true; return;
                     case Coroutine other: if (!other.Done) { c.Wait = other; return; } continue;
                     case AsyncOperation op: if (!op.isDone) { c.Wait = op; return; } continue;
@@ -289,12 +291,11 @@ namespace UnityEngine
         }
 
         // ---- Invoke ----
-        internal static void AddInvoke(MonoBehaviour mb, string name, float time, float repeat)
+        internal static void AddInvoke(MonoBehaviour mb, string name, float time)
         {
-            invokes.Add(new InvokeEntry { Owner = mb, Name = name, At = Time.time + time, Repeat = repeat });
+            invokes.Add(new InvokeEntry { Owner = mb, Name = name, At = Time.time + time });
         }
         internal static void CancelInvoke(MonoBehaviour mb, string name) { invokes.RemoveAll(i => i.Owner == (object)mb && (name == null || i.Name == name)); }
-        internal static bool IsInvoking(MonoBehaviour mb, string name) { return invokes.Any(i => i.Owner == (object)mb && (name == null || i.Name == name)); }
         static void RunInvokes()
         {
             foreach (InvokeEntry i in invokes.OrderBy(x => x.At).ToArray())
@@ -302,7 +303,7 @@ namespace UnityEngine
                 if (!invokes.Contains(i)) continue;
                 if (i.Owner.m_Destroyed) { invokes.Remove(i); continue; }
                 if (i.At > Time.time) continue;
-                if (i.Repeat > 0) i.At += i.Repeat; else invokes.Remove(i);
+                invokes.Remove(i);
                 MethodInfo m = FindMethod(i.Owner.GetType(), i.Name, null);
                 if (m == null) Debug.LogError("Trying to Invoke method: " + i.Owner.GetType().Name + "." + i.Name + " couldn't be called.");
                 else Call(i.Owner, m, null);
@@ -361,13 +362,12 @@ namespace UnityEngine
     public sealed partial class Coroutine : YieldInstruction
     {
         internal MonoBehaviour Owner;
-        internal IEnumerator Routine;
         internal string MethodName;
         internal readonly Stack<IEnumerator> Stack = new Stack<IEnumerator>();
         internal object Wait;
         internal int WaitFrame;
         internal float Until;
-        internal bool Done, EndOfFrame, Realtime;
+        internal bool Done, EndOfFrame;
     }
     public sealed partial class WaitForSeconds : YieldInstruction
     {
@@ -375,7 +375,6 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { m_Seconds = seconds; }
     }
     public sealed partial class WaitForEndOfFrame : YieldInstruction { }
-    public sealed partial class WaitForFixedUpdate : YieldInstruction { }
     public abstract partial class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -383,32 +382,11 @@ namespace UnityEngine
         public bool MoveNext() { return keepWaiting; }
         public virtual void Reset() { }
     }
-    public sealed partial class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        float until = -1;
-        public float waitTime { get; set; }
-        public WaitForSecondsRealtime(float time) { waitTime = time; }
-        public override bool keepWaiting
-        {
-            get
-            {
-                if (until < 0) until = Time.realtimeSinceStartup + waitTime;
-                if (Time.realtimeSinceStartup < until) return true;
-                until = -1; return false;
-            }
-        }
-    }
     public sealed partial class WaitWhile : CustomYieldInstruction
     {
         readonly Func<bool> predicate;
         public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
         public override bool keepWaiting { get { return predicate(); } }
-    }
-    public sealed partial class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting { get { return !predicate(); } }
     }
     public partial class AsyncOperation : YieldInstruction
     {
@@ -417,7 +395,6 @@ namespace UnityEngine
         public bool isDone { get { return m_Done; } internal set { m_Done = value; if (value && completed != null) completed(this); } }
         public float progress { get { return isDone ? 1f : 0.9f; } }
         public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
         public event Action<AsyncOperation> completed;
     }
 }

@@ -14,13 +14,7 @@ namespace UnityEngine
         internal bool m_InWorld;
         readonly Transform m_Transform;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, true) { }
-        public GameObject(string name, params Type[] components) : this(name, false)
-        {
-            foreach (Type t in components) AddComponent(t);
-            RegisterTree();
-        }
         internal GameObject(string name, bool register)
         {
             this.name = name;
@@ -47,8 +41,6 @@ namespace UnityEngine
         public Transform transform { get { return m_Transform; } }
         public GameObject gameObject { get { return this; } }
         public string tag { get; set; } = "Untagged";
-        public int layer { get; set; }
-        public bool isStatic { get; set; }
         public bool activeSelf { get { return m_ActiveSelf; } }
         public bool activeInHierarchy
         {
@@ -58,9 +50,6 @@ namespace UnityEngine
                 return !m_Destroyed;
             }
         }
-        [Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-        public bool CompareTag(string tag) { return this.tag == tag; }
-        public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
 
         public void SetActive(bool value)
         {
@@ -102,13 +91,10 @@ namespace UnityEngine
         }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public Component GetComponent(Type type) { return Find(type) ?? Blank(type); }
-        public Component GetComponent(string type) { return m_Components.FirstOrDefault(c => !c.m_Destroyed && c.GetType().Name == type); }
         public T[] GetComponents<T>() { return m_Components.Where(c => !c.m_Destroyed && c is T).Cast<T>().ToArray(); }
-        public Component[] GetComponents(Type type) { return m_Components.Where(c => !c.m_Destroyed && type.IsInstanceOfType(c)).ToArray(); }
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
         public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
-        public Component GetComponentInChildren(Type type, bool includeInactive)
+        Component GetComponentInChildren(Type type, bool includeInactive)
         {
             foreach (GameObject go in transform.SelfAndDescendants())
             {
@@ -135,7 +121,6 @@ namespace UnityEngine
 
         public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
@@ -149,10 +134,6 @@ namespace UnityEngine
             }
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            foreach (GameObject go in transform.SelfAndDescendants().ToArray()) go.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
         }
 
         // Lookups: an object the scene does not hold is a blank placeholder, made on first lookup and kept.
@@ -182,7 +163,6 @@ namespace UnityEngine
             GameObject found = FindGameObjectsWithTag(tag).FirstOrDefault();
             return found ?? new GameObject(tag) { tag = tag };
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             return EngineHost.AllObjects().Where(go => go.tag == tag && go.activeInHierarchy).ToArray();

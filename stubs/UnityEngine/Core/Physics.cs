@@ -10,9 +10,7 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public Rigidbody attachedRigidbody { get { return gameObject.GetComponentInParent<Rigidbody>(); } }
         internal virtual Bounds WorldBounds() { return new Bounds(transform.position, Abs(transform.lossyScale)); }
-        public Bounds bounds { get { return WorldBounds(); } }
         internal static Vector3 Abs(Vector3 v) { return new Vector3(Math.Abs(v.x), Math.Abs(v.y), Math.Abs(v.z)); }
     }
     public partial class BoxCollider : Collider
@@ -40,16 +38,10 @@ namespace UnityEngine
         public int direction { get; set; } = 1;
         internal override Bounds WorldBounds()
         {
-            Vector3 size = new Vector3(2 * radius, 2 * radius, 2 * radius);
-            size[direction] = Math.Max(height, 2 * radius);
+            float d = 2 * radius, h = Math.Max(height, d);
+            Vector3 size = new Vector3(direction == 0 ? h : d, direction == 1 ? h : d, direction == 2 ? h : d);
             return new Bounds(transform.TransformPoint(center), Abs(Vector3.Scale(size, transform.lossyScale)));
         }
-    }
-    public partial class Rigidbody : Component
-    {
-        public bool isKinematic { get; set; }
-        public bool useGravity { get; set; } = true;
-        public Vector3 velocity { get; set; }
     }
 
     public partial struct Bounds
@@ -64,7 +56,6 @@ namespace UnityEngine
         {
             return min.x <= b.max.x && max.x >= b.min.x && min.y <= b.max.y && max.y >= b.min.y && min.z <= b.max.z && max.z >= b.min.z;
         }
-        public bool Contains(Vector3 p) { return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y && p.z >= min.z && p.z <= max.z; }
     }
 
     public static partial class Physics

@@ -13,28 +13,19 @@ namespace UnityEngine
         static bool inFixed;
         public static float timeScale { get; set; } = 1f;
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
-        public static float timeSinceLevelLoad { get { return time; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float unscaledDeltaTime { get { return EngineHost.FrameTime; } }
         public static float deltaTime { get { return inFixed ? fixedDeltaTime : EngineHost.FrameTime * timeScale; } }
-        public static float smoothDeltaTime { get { return deltaTime; } }
-        public static float fixedTime { get; private set; }
-        public static int frameCount { get { return EngineHost.frameCount; } }
 
-        internal static void Reset() { timeScale = 1f; time = 0; unscaledTime = 0; fixedAccumulator = 0; fixedTime = 0; fixedDeltaTime = 0.02f; }
+        internal static void Reset() { timeScale = 1f; time = 0; fixedAccumulator = 0; fixedDeltaTime = 0.02f; }
         internal static void BeginFrame()
         {
             time += EngineHost.FrameTime * timeScale;
-            unscaledTime += EngineHost.FrameTime;
             fixedAccumulator += EngineHost.FrameTime * timeScale;
         }
         internal static bool TakeFixedStep()
         {
             if (fixedAccumulator + 1e-6f < fixedDeltaTime) return false;
             fixedAccumulator -= fixedDeltaTime;
-            fixedTime += fixedDeltaTime;
             inFixed = true;
             return true;
         }
@@ -45,9 +36,7 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
-        public int tapCount { get; set; }
     }
 
     public static partial class Input
@@ -56,19 +45,18 @@ namespace UnityEngine
         static bool held, wasHeld;
         static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), lastKeys = new HashSet<KeyCode>(), frameKeys = new HashSet<KeyCode>();
         static bool down, up;
-        static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>(), keysUp = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 
         // Fed by the host: the finger (mouse) position in screen pixels and whether it is pressed.
         public static void SetMouse(Vector3 screenPosition, bool pressed) { mouse = screenPosition; held = pressed; }
         public static void SetKey(KeyCode key, bool pressed) { if (pressed) keys.Add(key); else keys.Remove(key); }
 
-        internal static void Reset() { mouse = lastMouse = Vector3.zero; held = wasHeld = down = up = false; keys.Clear(); lastKeys.Clear(); keysDown.Clear(); keysUp.Clear(); frameKeys.Clear(); }
+        internal static void Reset() { mouse = lastMouse = Vector3.zero; held = wasHeld = down = up = false; keys.Clear(); lastKeys.Clear(); keysDown.Clear(); frameKeys.Clear(); }
         internal static void BeginFrame()
         {
             down = held && !wasHeld; up = !held && wasHeld;
-            keysDown.Clear(); keysUp.Clear();
+            keysDown.Clear();
             foreach (KeyCode k in keys) if (!lastKeys.Contains(k)) keysDown.Add(k);
-            foreach (KeyCode k in lastKeys) if (!keys.Contains(k)) keysUp.Add(k);
             frameKeys.Clear(); frameKeys.UnionWith(keys);
             if (held) frameKeys.Add(KeyCode.Mouse0);
             lastKeys.Clear(); lastKeys.UnionWith(keys);
@@ -78,42 +66,25 @@ namespace UnityEngine
         static Vector3 deltaMouse;
 
         public static Vector3 mousePosition { get { return mouse; } }
-        public static bool mousePresent { get { return true; } }
-        public static bool touchSupported { get { return true; } }
-        public static bool multiTouchEnabled { get; set; }
         public static bool GetMouseButton(int button) { return button == 0 && held; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
         public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
         public static bool GetKey(KeyCode key) { return frameKeys.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key) || key == KeyCode.Mouse0 && down; }
-        public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key) || key == KeyCode.Mouse0 && up; }
-        public static bool GetKey(string name) { return GetKey(Key(name)); }
-        public static bool GetKeyDown(string name) { return GetKeyDown(Key(name)); }
-        public static bool GetKeyUp(string name) { return GetKeyUp(Key(name)); }
-        static KeyCode Key(string name) { KeyCode k; return Enum.TryParse(name, true, out k) ? k : KeyCode.None; }
-        public static bool anyKey { get { return frameKeys.Count > 0; } }
-        public static bool anyKeyDown { get { return keysDown.Count > 0 || down; } }
-        public static float GetAxis(string axis) { return 0f; }
         public static int touchCount { get { return held || up ? 1 : 0; } }
         public static Touch GetTouch(int index)
         {
             if (index != 0 || touchCount == 0) throw new ArgumentException("Index out of bounds.");
             TouchPhase phase = down ? TouchPhase.Began : up ? TouchPhase.Ended : deltaMouse == Vector3.zero ? TouchPhase.Stationary : TouchPhase.Moved;
-            return new Touch { fingerId = 0, position = mouse, deltaPosition = deltaMouse, phase = phase, tapCount = 1 };
+            return new Touch { fingerId = 0, position = mouse, phase = phase };
         }
-        public static Touch[] touches { get { return touchCount == 0 ? new Touch[0] : new[] { GetTouch(0) }; } }
     }
 
     public static partial class Screen
     {
         public static int width { get; set; } = 1920;
         public static int height { get; set; } = 1080;
-        public static float dpi { get { return 160f; } }
-        public static int sleepTimeout { get; set; }
-        public static bool fullScreen { get; set; } = true;
     }
-
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
     // Screen pixels map to the world linearly: the screen's height is 10 world units, centred on the camera.
     public partial class Camera : Behaviour
@@ -132,15 +103,8 @@ namespace UnityEngine
                 return placeholder.GetComponent<Camera>();
             }
         }
-        public float orthographicSize { get; set; } = 5f;
-        public bool orthographic { get; set; } = true;
-        public float fieldOfView { get; set; } = 60f;
         public float depth { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
-        public Color backgroundColor { get; set; }
-        public int cullingMask { get; set; } = -1;
-        public int pixelWidth { get { return Screen.width; } }
-        public int pixelHeight { get { return Screen.height; } }
         public Vector3 ScreenToWorldPoint(Vector3 p)
         {
             Vector3 c = transform.position;
@@ -151,16 +115,12 @@ namespace UnityEngine
             Vector3 c = transform.position;
             return new Vector3((p.x - c.x) * PixelsPerUnit + Screen.width / 2f, (p.y - c.y) * PixelsPerUnit + Screen.height / 2f, p.z - c.z);
         }
-        public Vector3 ScreenToViewportPoint(Vector3 p) { return new Vector3(p.x / Screen.width, p.y / Screen.height, p.z); }
-        public Vector3 ViewportToScreenPoint(Vector3 p) { return new Vector3(p.x * Screen.width, p.y * Screen.height, p.z); }
-        public Vector3 WorldToViewportPoint(Vector3 p) { return ScreenToViewportPoint(WorldToScreenPoint(p)); }
-        public Vector3 ViewportToWorldPoint(Vector3 p) { return ScreenToWorldPoint(ViewportToScreenPoint(p)); }
     }
 
     public static partial class Application
     {
         static string dataPath_;
-        public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
+        public static RuntimePlatform platform { get; internal set; } = RuntimePlatform.Android;
         public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "touchdota");
         public static string dataPath
         {
@@ -178,50 +138,28 @@ namespace UnityEngine
             set { dataPath_ = value; }
         }
         static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = null) { return path; }
-        public static string streamingAssetsPath { get { return dataPath + "/StreamingAssets"; } }
-        public static string temporaryCachePath { get { return persistentDataPath; } }
         public static int targetFrameRate { get; set; } = 45;
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isPlaying { get { return true; } }
-        public static bool runInBackground { get; set; }
-        public static string version { get { return "1.0.3"; } }
-        public static string identifier { get { return "com.tencent.tmgp.melmelia"; } }
         [Obsolete] public static string loadedLevelName { get { return SceneManagement.SceneManager.GetActiveScene().name; } }
-        [Obsolete] public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
         public static void Quit() { EngineHost.Quit(); }
-        public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
     }
 
     public static partial class Debug
     {
         public static Action<string> Output = Console.WriteLine;
         public static void Log(object message) { Output(message == null ? "Null" : message.ToString()); }
-        public static void Log(object message, Object context) { Log(message); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Output("Warning: " + message); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Output("Error: " + message); }
-        public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
         public static void LogException(Exception exception)
         {
             EngineHost.Report(exception);
             Output("Exception: " + exception.GetType().Name + ": " + exception.Message + Environment.NewLine + exception.StackTrace);
         }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void Break() { }
     }
 
-    // PlayerPrefs keep their values in a file under persistentDataPath.
+    // PlayerPrefs are read from a file under persistentDataPath ("key<TAB>value" lines); the game only reads them.
     public static partial class PlayerPrefs
     {
         static Dictionary<string, string> values;
-        static string FilePath { get { return Path.Combine(Application.persistentDataPath, "playerprefs.txt"); } }
         internal static void Reset() { values = null; }
         static Dictionary<string, string> Values
         {
@@ -229,8 +167,9 @@ namespace UnityEngine
             {
                 if (values != null) return values;
                 values = new Dictionary<string, string>();
-                if (File.Exists(FilePath))
-                    foreach (string line in File.ReadAllLines(FilePath))
+                string file = Path.Combine(Application.persistentDataPath, "playerprefs.txt");
+                if (File.Exists(file))
+                    foreach (string line in File.ReadAllLines(file))
                     {
                         int i = line.IndexOf('\t');
                         if (i > 0) values[line.Substring(0, i)] = line.Substring(i + 1);
@@ -240,18 +179,6 @@ namespace UnityEngine
         }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static string GetString(string key, string defaultValue = "") { string v; return Values.TryGetValue(key, out v) ? v : defaultValue; }
-        public static int GetInt(string key, int defaultValue = 0) { int v; return int.TryParse(GetString(key, null), out v) ? v : defaultValue; }
-        public static float GetFloat(string key, float defaultValue = 0f) { float v; return float.TryParse(GetString(key, null), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out v) ? v : defaultValue; }
-        public static void SetString(string key, string value) { Values[key] = value; Save(); }
-        public static void SetInt(string key, int value) { SetString(key, value.ToString()); }
-        public static void SetFloat(string key, float value) { SetString(key, value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-        public static void DeleteKey(string key) { Values.Remove(key); Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
-        public static void Save()
-        {
-            Directory.CreateDirectory(Application.persistentDataPath);
-            File.WriteAllLines(FilePath, Values.Select(p => p.Key + "\t" + p.Value));
-        }
     }
 }
 
@@ -262,8 +189,6 @@ namespace UnityEngine.SceneManagement
     public partial struct Scene
     {
         public string name { get; internal set; }
-        public bool isLoaded { get { return true; } }
-        public int buildIndex { get { return -1; } }
     }
 
     // Scenes come from the host's scene table and load at the end of the frame.

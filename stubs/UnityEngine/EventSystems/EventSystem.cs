@@ -14,19 +14,10 @@ namespace UnityEngine.EventSystems
                 if (s_Current == null) s_Current = new GameObject("EventSystem").AddComponent<EventSystem>();
                 return s_Current;
             }
-            set { s_Current = value; }
         }
 
         public GameObject currentSelectedGameObject { get { return m_Selected; } }
-        public bool alreadySelecting { get; private set; }
 
-        public void SetSelectedGameObject(GameObject selected) { SetSelectedGameObject(selected, null); }
-        public void SetSelectedGameObject(GameObject selected, BaseEventData pointer)
-        {
-            if (alreadySelecting) return;
-            alreadySelecting = true;
-            m_Selected = selected;
-            alreadySelecting = false;
-        }
+        public void SetSelectedGameObject(GameObject selected) { m_Selected = selected; }
     }
 }

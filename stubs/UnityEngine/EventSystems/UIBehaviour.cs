@@ -3,6 +3,6 @@ namespace UnityEngine.EventSystems
 {
     public abstract partial class UIBehaviour : MonoBehaviour
     {
-        public virtual bool IsActive() { return isActiveAndEnabled; }
+        public bool IsActive() { return isActiveAndEnabled; }
     }
 }

@@ -5,26 +5,23 @@ namespace UnityEngine
     {
         static GUISkin s_Skin;
 
-        public static GUISkin skin { get { return s_Skin ?? (s_Skin = new GUISkin()); } set { s_Skin = value; } }
+        public static GUISkin skin { get { return s_Skin ?? (s_Skin = new GUISkin()); } }
         public static Color contentColor { get; set; } = Color.white;
         public static int depth { get; set; }
 
-        public static void Box(Rect position, string text) { }
         public static void Box(Rect position, string text, GUIStyle style) { }
     }
 
     public sealed partial class GUISkin : Object
     {
-        public Font font { get; set; }
-        public GUIStyle box { get; set; } = new GUIStyle { name = "box" };
+        public GUIStyle box { get; } = new GUIStyle();
     }
 
     public sealed partial class GUIStyle
     {
         public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { name = other.name; font = other.font; fontSize = other.fontSize; }
+        public GUIStyle(GUIStyle other) { font = other.font; fontSize = other.fontSize; }
 
-        public string name { get; set; } = "";
         public Font font { get; set; }
         public int fontSize { get; set; }
     }

@@ -3,9 +3,9 @@ namespace UnityEngine
 {
     public sealed partial class RenderSettings : Object
     {
-        public static float ambientIntensity { get; set; } = 1f;
-        public static Color ambientSkyColor { get; set; } = new Color(0.212f, 0.227f, 0.259f, 1f);
-        public static Color ambientEquatorColor { get; set; } = new Color(0.114f, 0.125f, 0.133f, 1f);
-        public static Color ambientGroundColor { get; set; } = new Color(0.047f, 0.043f, 0.035f, 1f);
+        public static float ambientIntensity { get; set; }
+        public static Color ambientSkyColor { get; set; }
+        public static Color ambientEquatorColor { get; set; }
+        public static Color ambientGroundColor { get; set; }
     }
 }

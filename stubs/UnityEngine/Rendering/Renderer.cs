@@ -1,37 +1,24 @@
-// Stand-in for Unity's renderers: hold enabled, materials and sorting; material gives this renderer its own copy, as Unity does.
+// Stand-in for Unity's renderers: hold materials and sorting; material gives this renderer its own copy, as Unity does.
 namespace UnityEngine
 {
     public partial class Renderer : Component
     {
         Material[] m_Materials;
 
-        public bool enabled { get; set; } = true;
         public int sortingOrder { get; set; }
 
-        void Ensure() { if (m_Materials == null || m_Materials.Length == 0) m_Materials = new[] { new Material((Shader)null) { m_Owner = this } }; }
-
-        public Material[] sharedMaterials
-        {
-            get { Ensure(); return (Material[])m_Materials.Clone(); }
-            set { m_Materials = value == null ? null : (Material[])value.Clone(); }
-        }
-        public Material sharedMaterial
-        {
-            get { return sharedMaterials[0]; }
-            set { if (m_Materials == null || m_Materials.Length == 0) m_Materials = new[] { value }; else m_Materials[0] = value; }
-        }
+        public Material[] sharedMaterials { set { m_Materials = value == null ? null : (Material[])value.Clone(); } }
         public Material[] materials
         {
             get
             {
-                Ensure();
+                if (m_Materials == null || m_Materials.Length == 0) m_Materials = new[] { new Material((Shader)null) { m_Owner = this } };
                 for (int i = 0; i < m_Materials.Length; i++)
                     if (m_Materials[i] != null && m_Materials[i].m_Owner != this) m_Materials[i] = new Material(m_Materials[i]) { m_Owner = this, name = m_Materials[i].name + " (Instance)" };
                 return (Material[])m_Materials.Clone();
             }
-            set { sharedMaterials = value; }
         }
-        public Material material { get { return materials[0]; } set { sharedMaterial = value; } }
+        public Material material { get { return materials[0]; } }
     }
 
     public partial class MeshRenderer : Renderer { }

@@ -9,7 +9,7 @@ namespace UnityEngine
     {
         static ISocialPlatform s_Active;
 
-        /// <summary>The platform in use: Game Center on IPhonePlayer, the local one elsewhere (made on first use). Set null to start afresh.</summary>
+        /// <summary>The platform in use: Game Center on IPhonePlayer, the local one elsewhere (made on first use).</summary>
         public static ISocialPlatform Active
         {
             get
@@ -18,7 +18,6 @@ namespace UnityEngine
                     s_Active = Application.platform == RuntimePlatform.IPhonePlayer ? new GameCenterPlatform() : new Local();
                 return s_Active;
             }
-            set { s_Active = value; }
         }
 
         /// <summary>Forgets the platform and all it kept (a fresh world).</summary>
@@ -26,7 +25,6 @@ namespace UnityEngine
 
         public static ILocalUser localUser { get { return Active.localUser; } }
 
-        public static void LoadUsers(string[] userIDs, Action<IUserProfile[]> callback) { Active.LoadUsers(userIDs, callback); }
         public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { Active.ReportProgress(achievementID, progress, callback); }
         public static void LoadAchievementDescriptions(Action<IAchievementDescription[]> callback) { Active.LoadAchievementDescriptions(callback); }
         public static void LoadAchievements(Action<IAchievement[]> callback) { Active.LoadAchievements(callback); }

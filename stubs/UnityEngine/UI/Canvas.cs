@@ -3,7 +3,6 @@ namespace UnityEngine
 {
     public sealed partial class Canvas : Behaviour
     {
-        public float planeDistance { get; set; } = 100f;
-        public int sortingOrder { get; set; }
+        public float planeDistance { get; } = 100f;
     }
 }

@@ -7,12 +7,9 @@ namespace UnityEngine.UI
     {
         public bool interactable { get; set; } = true;
 
-        public virtual bool IsInteractable() { return interactable; }
-
-        public virtual void OnPointerDown(PointerEventData eventData)
+        public void OnPointerDown(PointerEventData eventData)
         {
-            if (eventData.button != PointerEventData.InputButton.Left) return;
-            if (IsActive() && IsInteractable()) EventSystem.current.SetSelectedGameObject(gameObject, eventData);
+            if (IsActive() && interactable) EventSystem.current.SetSelectedGameObject(gameObject);
         }
     }
 }

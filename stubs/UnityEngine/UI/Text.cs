@@ -1,10 +1,9 @@
-// Stand-in for Unity's Text: holds its string and font settings.
+// Stand-in for Unity's Text: holds its string and font size.
 namespace UnityEngine.UI
 {
-    public partial class Text : MaskableGraphic
+    public partial class Text : Graphic
     {
-        public virtual string text { get; set; } = "";
-        public Font font { get; set; }
+        public string text { get; set; } = "";
         public int fontSize { get; set; } = 14;
     }
 }

@@ -13,56 +13,52 @@ namespace UnityEngine.UI
         bool m_IsOn;
         ToggleGroup m_Group;
 
-        public ToggleEvent onValueChanged { get; set; } = new ToggleEvent();
+        public ToggleEvent onValueChanged { get; } = new ToggleEvent();
 
         public ToggleGroup group
         {
-            get { return m_Group; }
             set
             {
-                if (m_Group != null) m_Group.UnregisterToggle(this);
+                if (m_Group != null) m_Group.m_Toggles.Remove(this);
                 m_Group = value;
                 if (m_Group != null)
                 {
-                    m_Group.RegisterToggle(this);
+                    if (!m_Group.m_Toggles.Contains(this)) m_Group.m_Toggles.Add(this);
                     if (m_IsOn) m_Group.NotifyToggleOn(this);
                 }
             }
         }
 
-        public bool isOn { get { return m_IsOn; } set { Set(value, true); } }
-
-        internal void Set(bool value, bool sendCallback)
+        public bool isOn
         {
-            if (m_IsOn == value) return;
-            m_IsOn = value;
-            if (m_Group != null && IsActive() && (m_IsOn || !m_Group.AnyTogglesOn() && !m_Group.allowSwitchOff))
+            get { return m_IsOn; }
+            set
             {
-                m_IsOn = true;
-                m_Group.NotifyToggleOn(this);
+                if (m_IsOn == value) return;
+                m_IsOn = value;
+                if (m_Group != null && IsActive() && (m_IsOn || !m_Group.AnyTogglesOn()))
+                {
+                    m_IsOn = true;
+                    m_Group.NotifyToggleOn(this);
+                }
+                onValueChanged.Invoke(m_IsOn);
             }
-            if (sendCallback) onValueChanged.Invoke(m_IsOn);
         }
 
-        public virtual void OnPointerClick(PointerEventData eventData)
+        public void OnPointerClick(PointerEventData eventData)
         {
-            if (eventData.button != PointerEventData.InputButton.Left) return;
-            if (IsActive() && IsInteractable()) isOn = !isOn;
+            if (IsActive() && interactable) isOn = !isOn;
         }
     }
 
     public partial class ToggleGroup : UIBehaviour
     {
-        List<Toggle> m_Toggles = new List<Toggle>();
+        internal List<Toggle> m_Toggles = new List<Toggle>();
 
-        public bool allowSwitchOff { get; set; }
-
-        public void RegisterToggle(Toggle toggle) { if (!m_Toggles.Contains(toggle)) m_Toggles.Add(toggle); }
-        public void UnregisterToggle(Toggle toggle) { m_Toggles.Remove(toggle); }
-        public void NotifyToggleOn(Toggle toggle)
+        internal void NotifyToggleOn(Toggle toggle)
         {
             foreach (Toggle t in m_Toggles.ToArray()) if (t != toggle && t != null) t.isOn = false;
         }
-        public bool AnyTogglesOn() { return m_Toggles.Any(t => t != null && t.isOn); }
+        internal bool AnyTogglesOn() { return m_Toggles.Any(t => t != null && t.isOn); }
     }
 }
