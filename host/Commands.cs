@@ -68,15 +68,16 @@ public static class Commands
         return new Vector3(float.Parse(p[0], inv), float.Parse(p[1], inv), 0);
     }
 
-    // What a button wired in the inspector does: SendMessage, the argument converted to the method's parameter type.
+    // What a button wired in the inspector does: SendMessage, the argument converted to the parameter type of the
+    // method SendMessage will call.
     public static void Send(string objectPath, string method, string arg)
     {
         GameObject go = Find(objectPath);
         object value = null;
         if (arg != null)
         {
-            MethodInfo m = go.GetComponents<MonoBehaviour>().SelectMany(c => c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == 1);
+            MethodInfo m = go.GetComponents<MonoBehaviour>().Select(c => EngineHost.FindMethod(c.GetType(), method, arg))
+                .FirstOrDefault(x => x != null && x.GetParameters().Length == 1);
             Type t = m == null ? typeof(string) : m.GetParameters()[0].ParameterType;
             value = t.IsEnum ? Enum.Parse(t, arg) : Convert.ChangeType(arg, t, inv);
         }

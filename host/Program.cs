@@ -1,9 +1,7 @@
 // The host example: builds the scenes Unity would load, runs frames on game time and passes the player's actions,
 // read one a line from standard input (see README).
 using System;
-using System.Globalization;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 
 public static class Program

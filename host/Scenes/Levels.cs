@@ -62,11 +62,11 @@ public static partial class SceneTable
         Root("Environment", "Environment");
         Root("Environment/RestPos").transform.position = new Vector3(-10f, -1f, 10f);
         Root("Environment/AidPos").transform.position = new Vector3(-5f, -1f, 10f);
-        Root("Environment/model_castle_day").SetActive(!night);
-        Root("Environment/model_castle_night").SetActive(night);
+        Made("Environment/model_castle_day", !night);
+        Made("Environment/model_castle_night", night);
         Root("Lights", "Lights");
-        Root("Lights/Lights_day").SetActive(!night);
-        Root("Lights/Lights_night").SetActive(night);
+        Made("Lights/Lights_day", !night);
+        Made("Lights/Lights_night", night);
 
         // the level-1003 tutorial hand (and Level1's), shown by code: its int "Play" picks the demo, a trail draws it
         GameObject hand = Root("drawGesture");
@@ -91,21 +91,19 @@ public static partial class SceneTable
         level.levelProcess = Percent("Canvas/GamePlaying/levelProcess");
 
         // the buttons wired to the level in the inspector
-        Wire("Canvas/GamePlaying/Penal_Pause/Bt_Pause", level.Bt_Pause);
-        Wire("Canvas/GamePlaying/Penal_Pause/blackMask/root_pause/countinue", level.Bt_Pause);
-        Wire("Canvas/GamePlaying/Penal_Pause/blackMask/root_pause/back", level.Bt_Pause_Back);
+        Wired("Canvas/GamePlaying/Penal_Pause/Bt_Pause", level.Bt_Pause);
+        Wired("Canvas/GamePlaying/Penal_Pause/blackMask/root_pause/countinue", level.Bt_Pause);
+        Wired("Canvas/GamePlaying/Penal_Pause/blackMask/root_pause/back", level.Bt_Pause_Back);
         foreach (string panel in new[] { "Canvas/FailPanel", "Canvas/WinPanelBg" })
         {
-            Wire(panel + "/bt_back", level.Bt_Back);
-            Wire(panel + "/heroButton", level.Bt_Hero);
-            Wire(panel + "/shopButton", level.Bt_Shop);
+            Wired(panel + "/bt_back", level.Bt_Back);
+            Wired(panel + "/heroButton", level.Bt_Hero);
+            Wired(panel + "/shopButton", level.Bt_Shop);
         }
-        Wire("Canvas/FailPanel/bt/againButton", level.Bt_Again);
-        Wire("Canvas/WinPanelBg/bt/nextLevelButton", level.Bt_Next);
+        Wired("Canvas/FailPanel/bt/againButton", level.Bt_Again);
+        Wired("Canvas/WinPanelBg/bt/nextLevelButton", level.Bt_Next);
         return level;
     }
-
-    static void Wire(string path, UnityEngine.Events.UnityAction action) { Add<Button>(path).onClick.AddListener(action); }
 
     // the progress bars count 0..100
     static Slider Percent(string path)
@@ -126,7 +124,7 @@ public static partial class SceneTable
         Add<Image>("Canvas/GamePlaying/SkillIcon/Skill_Damage");
         Add<Image>("Canvas/GamePlaying/SkillIcon/Skill_Controll");
         for (int i = 1; i <= 3; i++) Root("Canvas/GamePlaying/levelstar/star" + i);
-        Root("Canvas/GamePlaying/Penal_Pause/blackMask").SetActive(false);
+        Made("Canvas/GamePlaying/Penal_Pause/blackMask", false);
         Add<Image>("Canvas/GamePlaying/Gold");
         Add<Text>("Canvas/GamePlaying/Gold/Text");
         Add<Text>("Canvas/GamePlaying/Score/Text");
@@ -141,7 +139,7 @@ public static partial class SceneTable
         foreach (string panel in new[] { "Canvas/FailPanel", "Canvas/WinPanelBg" })
         {
             Add<Animator>(panel);
-            foreach (string hero in new[] { "archer", "caster", "robot", "saber" }) Root(panel + "/heroButton/" + hero);
+            foreach (string hero in heroNames) Root(panel + "/heroButton/" + hero);
             Add<Text>(panel + "/goldDisplay/goldText");
             Add<Button>(panel + "/bt/shareButton_1");
             Add<Text>(panel + "/bt/shareButton_1/goldText");
@@ -150,21 +148,21 @@ public static partial class SceneTable
                 Add<Button>(panel + "/bt/" + share);
             Percent(panel + "/bg_jiesuan/Slider");
             Add<Text>(panel + "/bg_jiesuan/Slider/Text").enabled = false;
-            Root(panel).SetActive(false);
+            Made(panel, false);
         }
         Percent("Canvas/FailPanel/zaijiezaili/Slider");
         Add<Button>("Canvas/FailPanel/bt/bt_chengjiu");
-        Root("Canvas/FailPanel/bg_jiesuan/currentScore/medal").SetActive(false);
-        foreach (string medal in new[] { "armedel", "camedel", "romedel", "samedel" }) Root("Canvas/FailPanel/bg_jiesuan/medels/medel/" + medal).SetActive(false);
+        Made("Canvas/FailPanel/bg_jiesuan/currentScore/medal", false);
+        foreach (string medal in new[] { "armedel", "camedel", "romedel", "samedel" }) Made("Canvas/FailPanel/bg_jiesuan/medels/medel/" + medal, false);
         Root("Canvas/WinPanelBg/bt/text_share");
         for (int i = 1; i <= 3; i++) { Root("Canvas/WinPanelBg/Panel_winstar/star" + i); Root("Canvas/WinPanelBg/Panel_winstar/star" + i + "_null"); }
         Add<Text>("Canvas/WinPanelBg/bg_jiesuan/GetGold/goldText");
         Add<Text>("Canvas/WinPanelBg/bg_jiesuan/GetCrown/goldText");
         Add<Toggle>("Canvas/WinPanelBg/bg_jiesuan/huanguan");
-        Root("Canvas/WinPanelBg/bg_jiesuan/effect").SetActive(false);
+        Made("Canvas/WinPanelBg/bg_jiesuan/effect", false);
 
         // the iris that closes on the killer, and the curtain that slides away at the start
-        Root("Canvas/blackOver").SetActive(false);
+        Made("Canvas/blackOver", false);
         Root("Canvas/throughMask");
         Add<Slider>("Canvas/Debug/Slider");
         Add<Text>("Canvas/Debug/Slider/Text");

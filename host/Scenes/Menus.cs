@@ -1,16 +1,12 @@
 // The menu scenes of the scene table: splash, start, level select, loading, hero and shop screens.
 // Each holds the objects the screen scripts find or loop over, their scripts, and what the inspector wired:
 // the script fields and the buttons' On Click entries (so `click PATH` presses them as a player would).
-using System;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public static partial class SceneTable
 {
-    static readonly string[] heroNames = { "archer", "caster", "robot", "saber" };
-
     static void RegisterMenus()
     {
         EngineHost.Scenes["LevelEnter"] = LevelEnterScene;
@@ -22,22 +18,6 @@ public static partial class SceneTable
     }
 
     // ---- helpers ----
-
-    // The object at the path, made if missing, set active or not.
-    static GameObject Made(string path, bool active = true)
-    {
-        GameObject go = Root(path);
-        go.SetActive(active);
-        return go;
-    }
-
-    // A button whose On Click entry the inspector set.
-    static Button Wired(string path, UnityAction onClick, bool active = true)
-    {
-        Button b = Made(path, active).AddComponent<Button>();
-        if (onClick != null) b.onClick.AddListener(onClick);
-        return b;
-    }
 
     static Animator Animated(string path, string trigger = null, string state = null)
     {

@@ -21,6 +21,7 @@ public class MenuPathTests
     public void GuestLoginThenEnterReachesLevelSelect()
     {
         string save = World.Login();
+        Assert.Equal("", MSDKtest.Instance.Openid);
         Assert.True(Commands.Find("Canvas/BG/touch").activeSelf);
         Assert.False(Commands.Find("Canvas/BG/Bt_Login").activeSelf);
         Commands.Click("Canvas/BG/touch");

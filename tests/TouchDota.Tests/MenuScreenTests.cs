@@ -19,7 +19,6 @@ public class MenuScreenTests
         for (int i = 0; i + 2 < set.Length; i += 3)
             if (set[i + 1] == "") World.Save.ChangeNodeParam(set[i], set[i + 2]);
             else World.Save.ChangeNodeAttribute(set[i], set[i + 1], set[i + 2]);
-        YYMain.Calls.Clear();
         EngineHost.LoadScene(scene);
         EngineHost.Run(1f);
         return dir;

@@ -14,14 +14,6 @@ public class ModeTests
     static GameObject Find(string path) { return Commands.Find(path); }
     static bool Active(string name) { return EngineHost.AllObjects().Any(g => g.name == name && g.activeInHierarchy); }
 
-    // the finger stroke of a rune: the straight lines, else the recogniser's own template for it
-    static Vector3[] Stroke(string rune)
-    {
-        if (rune == "10001") return Enumerable.Range(0, 8).Select(i => new Vector3(600 + i * 100, 500, 0)).ToArray();
-        if (rune == "10002") return Enumerable.Range(0, 8).Select(i => new Vector3(900, 900 - i * 100, 0)).ToArray();
-        return World.Stroke(rune);
-    }
-
     // seeded 3, through the loading screen
     static LevelMain Enter(int level, System.Action save = null) { return World.EnterLevel(level, 3, save); }
 
@@ -29,7 +21,7 @@ public class ModeTests
     static bool Kill(LevelMain level)
     {
         Monster m = level.MonsterList.FirstOrDefault(x => x.RuneList.Count > 0 && x.transform.position.x < 7f && !x.IsDie);
-        if (m != null) Commands.Draw(Stroke(m.RuneList[0].RuneType));
+        if (m != null) Commands.Draw(World.Stroke(m.RuneList[0].RuneType));
         else EngineHost.Run(0.25f);
         return m != null;
     }
@@ -59,7 +51,7 @@ public class ModeTests
         for (int lastBo = 0; !looped && Time.time < 60;)
         {
             Kill(level);
-            boss |= World.Get<bool>(level, "isPauseCreate") && music.clip.name == "boss_battle";
+            boss |= level.isPauseCreate && music.clip.name == "boss_battle";
             coins |= EngineHost.AllObjects().Any(g => g.name == "jinbi" && g.activeInHierarchy && g.transform.position.y > 1.5f);
             foreach (Monster m in level.MonsterList) speeds.Add(m.SaveMonsterSpeed);
             int bo = World.Get<int>(level, "currentBo");
@@ -104,7 +96,7 @@ public class ModeTests
 
         // the owned robot runs in from its rest place, casts its damage skill at the aid place, and goes back
         GameObject robot = World.Get<GameObject>(level, "hero_Robot");
-        Commands.Draw(Stroke("20005"));
+        Commands.Draw(World.Stroke("20005"));
         EngineHost.Run(1.5f);
         Assert.True(robot.activeSelf && robot.transform.position == Find("Environment/AidPos").transform.position && Active("robot_yuanzidan"));
         EngineHost.Run(3f);
@@ -112,9 +104,9 @@ public class ModeTests
         Assert.Equal(Find("Environment/RestPos").transform.position, robot.transform.position);
 
         // the archer in use casts at once; a grey rune (the caster is not owned) stays in flight
-        Commands.Draw(Stroke("20001"));
+        Commands.Draw(World.Stroke("20001"));
         Assert.True(Active("archer_arrowrain"));
-        Commands.Draw(Stroke("20004"));
+        Commands.Draw(World.Stroke("20004"));
         Assert.Equal(new[] { "20002", "20003", "20004", "20006", "20007", "20008" }, runes.Select(r => r.runeName).OrderBy(n => n));
 
         // the rest fly off to the left and go back to the pool with their trails
@@ -133,7 +125,7 @@ public class ModeTests
         Animator demo = hand.GetComponent<Animator>();
         EngineHost.Run(3f);
         Assert.Single(level.MonsterList);
-        Assert.True(World.Get<bool>(level, "isPauseCreate") && hand.activeSelf && demo.GetCurrentAnimatorStateInfo(0).IsName("Gesture"));
+        Assert.True(level.isPauseCreate && hand.activeSelf && demo.GetCurrentAnimatorStateInfo(0).IsName("Gesture"));
         Assert.True(World.Get<int>(hand.GetComponent<GestrueController>(), "loopTime") >= 2);   // the demo loops, its trail cleared each time
 
         // its death lets the waves go on; the second lone monster brings the second demo
@@ -142,7 +134,7 @@ public class ModeTests
         {
             if (!hand.activeSelf || level.MonsterList.Count != 1 || level.MonsterList[0].transform.position.x < 7.5f) Kill(level);
             else EngineHost.Run(0.25f);
-            second |= hand.activeSelf && demo.GetCurrentAnimatorStateInfo(0).IsName("Gesture_2") && World.Get<bool>(level, "isPauseCreate");
+            second |= hand.activeSelf && demo.GetCurrentAnimatorStateInfo(0).IsName("Gesture_2") && level.isPauseCreate;
         }
         Assert.True(second && Find("Canvas/WinPanelBg").activeSelf && !hand.activeSelf);
         Assert.Empty(EngineHost.Exceptions);
@@ -168,7 +160,7 @@ public class ModeTests
         Vector3 at = m.transform.position;
         Commands.Click("Canvas/GamePlaying/Penal_Pause/Bt_Pause");
         Assert.True(Time.timeScale == 0 && level.IsPause && Find("Canvas/GamePlaying/Penal_Pause/blackMask").activeSelf);
-        Commands.Draw(Stroke(m.RuneList[0].RuneType));            // drawing is ignored while paused
+        Commands.Draw(World.Stroke(m.RuneList[0].RuneType));      // drawing is ignored while paused
         EngineHost.Run(1f);
         Assert.Equal(at, m.transform.position);
         Assert.NotEmpty(m.RuneList);
@@ -247,9 +239,12 @@ public class ModeTests
     {
         LevelMain level = Enter(0);
         int gold = World.Get<int>(level, "getGold");
-        Commands.Draw(Stroke(SharedRune(level)));                 // one rune on two monsters: a combo
+        string shared = SharedRune(level);                         // one rune on two monsters: a combo
+        List<Monster> hit = level.MonsterList.Where(m => m.RuneList.Any(r => r.RuneType == shared)).ToList();
+        Commands.Draw(World.Stroke(shared));
+        Assert.All(hit, m => Assert.DoesNotContain(m.RuneList, r => r.RuneType == shared && !r.IsDestroy));
         GameObject combo = World.Get<GameObject>(level, "comboObj");
-        Assert.True(combo.activeSelf);
+        Assert.True(combo.activeInHierarchy);
         Assert.Equal("x1", combo.transform.Find("Text").GetComponent<Text>().text);
         Assert.True(Active("qipaobaozha"));                        // the runes' bursts, gone after their second
         EngineHost.Run(1.2f);
@@ -258,7 +253,7 @@ public class ModeTests
         Assert.False(combo.activeSelf);
         Assert.Equal(gold + 1, World.Get<int>(level, "getGold"));
 
-        Commands.Draw(Stroke(SharedRune(level)));                 // the next combo shows for its 2 s again
+        Commands.Draw(World.Stroke(SharedRune(level)));           // the next combo shows for its 2 s again
         EngineHost.Run(1.5f);
         Assert.True(combo.activeSelf);
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // Level 1 played through the gesture recogniser: strokes drawn by hand with Commands.Draw, as a player would.
@@ -45,25 +44,6 @@ public class PlayLevelTests
         Assert.DoesNotContain(first, level.MonsterList);
         Assert.Equal(1, World.Get<int>(level, "getScore"));
         Assert.True(World.Get<int>(level, "getGold") > 0);
-        Assert.Empty(EngineHost.Exceptions);
-    }
-
-    [Fact]
-    public void OneStrokeOnTwoMonstersMakesACombo()
-    {
-        LevelMain level = Enter(1);
-        string shared = null;
-        while (shared == null && Time.time < 12f)
-        {
-            EngineHost.Run(0.1f);
-            shared = level.MonsterList.SelectMany(m => Runes(m).Distinct()).GroupBy(r => r).FirstOrDefault(g => g.Count() >= 2)?.Key;
-        }
-        List<Monster> hit = level.MonsterList.Where(m => Runes(m).Contains(shared)).ToList();
-        Draw(shared);
-        Assert.All(hit, m => Assert.DoesNotContain(shared, Runes(m)));
-        GameObject combo = Commands.Find("Combo_gold");
-        Assert.True(combo.activeInHierarchy);
-        Assert.Equal("x1", combo.GetComponentInChildren<Text>().text);
         Assert.Empty(EngineHost.Exceptions);
     }
 

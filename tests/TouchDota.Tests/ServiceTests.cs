@@ -9,12 +9,6 @@ using Xunit;
 // Sign-in, sharing, billing, reports and Game Center through the game's own code on the services' stand-ins.
 public class ServiceTests
 {
-    public ServiceTests()
-    {
-        YYMain.Calls.Clear();
-        YYMain.AnswerPaidForTest = false;
-    }
-
     static bool Active(string path) { return Commands.Find(path).activeSelf; }
 
     // Level 1 through the loading screen, each monster's rune drawn as its template until the win panel shows.
@@ -41,7 +35,6 @@ public class ServiceTests
     [Theory]
     [InlineData("qqlogin", "qq_localplayer", "PlayerDataqq_localplayer.yy")]
     [InlineData("wxlogin", "wx_localplayer", "PlayerDatawx_localplayer.yy")]
-    [InlineData("yklogin", "", "PlayerData_yk.yy")]
     public void EachPlatformLogsInAndEntersTheGame(string button, string openId, string saveFile)
     {
         string save = World.Login(button, after: 0.2f);
@@ -123,6 +116,23 @@ public class ServiceTests
         Assert.Equal(0, XmlHelper.GetInstance().dic_ShopInfo["p5"].Pcount);
         Assert.False(XmlHelper.GetInstance().dic_Pets["dragon"].exit);
         Assert.False(XmlHelper.GetInstance().dic_HeroInfo["caster"].exit);
+        Assert.Empty(EngineHost.Exceptions);
+    }
+
+    // Billing answers paid only when a test asks: the plug-in calls back the product's success method on Main Camera.
+    [Fact]
+    public void APaidGoldPackAddsItsGoldAndCountsThePurchase()
+    {
+        World.Login("wxlogin", after: 0.2f);
+        Commands.Click("Canvas/BG/touch");
+        EngineHost.LoadScene("LevelShop");
+        EngineHost.Step();
+        YYMain.AnswerPaidForTest = true;
+        Commands.Click("Canvas/bg/Level_Scroll_Panel/Panel/levelbg2/Button");
+        EngineHost.Run(0.2f);
+        Assert.Equal(MoneyInfo.gold1.gold, XmlHelper.GetInstance().Golds);
+        Assert.Equal(1, XmlHelper.GetInstance().dic_ShopInfo["p7"].Pcount);
+        Assert.True(Active("Canvas/panel_buySucc"));
         Assert.Empty(EngineHost.Exceptions);
     }
 

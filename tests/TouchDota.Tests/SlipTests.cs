@@ -63,7 +63,6 @@ public class SlipTests
         Commands.Click(cards + "caster/bt_hero_card/bt_use");
         Assert.False(Commands.Find(cards + "caster/bt_hero_card/bt_use").GetComponent<Toggle>().interactable);
         Assert.True(Commands.Find(cards + "archer/bt_hero_card/bt_use").GetComponent<Toggle>().interactable);
-        YYMain.Calls.Clear();
         Commands.Click(cards + "robot/bt_hero_card/bt_buy");
         Commands.Click("Canvas/penal_Push/goods/bt_buy");
         Assert.Contains("'productid':'" + MoneyInfo.pushGold.desc + "'", YYMain.Calls.Single(c => c.StartsWith("yyPay")));

@@ -8,7 +8,7 @@ using Xunit;
 
 public class StoryLevelTests6to9
 {
-    static bool CanDraw() => World.Get<bool>(DCGesture.instance, "isGestureEnable");
+    static bool CanDraw() => DCGesture.instance.isGestureEnable;
     static int Bo(LevelMain l) => World.Get<int>(l, "currentBo");
     static List<Monster> Named(LevelMain l, string name) => l.MonsterList.Where(m => m.name == name).ToList();
 
@@ -62,7 +62,7 @@ public class StoryLevelTests6to9
             robot |= UnityEngine.Object.FindObjectsOfType<Hero_Robot>().Length > 0;
             return StoryOver(l);
         });
-        Assert.True(robot); Assert.Equal(8, smalls); Assert.True(StoryOver(l) && !World.Get<bool>(l, "isPauseCreate") && CanDraw());
+        Assert.True(robot); Assert.Equal(8, smalls); Assert.True(StoryOver(l) && !l.isPauseCreate && CanDraw());
 
         Monster boss = PlayToBoss(l, "2boss_shilaimu", out int bannerBo, out string music);
         Assert.Equal(44, bannerBo);
@@ -105,7 +105,7 @@ public class StoryLevelTests6to9
         LevelMain l = World.EnterStory(7);
         int ink = 0;
         Play(l, 15, () => { ink = Math.Max(ink, Inks()); return StoryOver(l); });
-        Assert.Equal(1, ink); Assert.True(StoryOver(l) && !World.Get<bool>(l, "isPauseCreate") && CanDraw());
+        Assert.Equal(1, ink); Assert.True(StoryOver(l) && !l.isPauseCreate && CanDraw());
 
         Monster boss = PlayToBoss(l, "3boss_dazhangyu", out int bannerBo, out string music);
         Assert.Equal(45, bannerBo);
@@ -121,7 +121,7 @@ public class StoryLevelTests6to9
         LevelMain l = World.EnterStory(8);
         bool hid = false;
         Play(l, 15, () => { hid |= l.MonsterList.Any(m => m.anim.GetCurrentAnimatorStateInfo(0).IsName("Disappear")); return StoryOver(l); });
-        Assert.True(hid); Assert.True(StoryOver(l) && !World.Get<bool>(l, "isPauseCreate") && CanDraw());
+        Assert.True(hid); Assert.True(StoryOver(l) && !l.isPauseCreate && CanDraw());
 
         Monster boss = PlayToBoss(l, "3boss_sishen", out int bannerBo, out string music);
         Assert.Equal(52, bannerBo);
@@ -130,7 +130,7 @@ public class StoryLevelTests6to9
         Assert.True(boss.isInvincible && boss.RuneList.All(r => r.IsLock));
         float speed = Named(l, "1yanqiu")[0].MonsterSpeed;
         Play(l, 5, () => !boss.isInvincible, false);                // shows again: the eyeballs speed up
-        Assert.True(boss.RuneList.Any(r => !r.IsLock));
+        Assert.Contains(boss.RuneList, r => !r.IsLock);
         Assert.All(Named(l, "1yanqiu"), m => Assert.Equal(speed * 6, m.MonsterSpeed, 3));
         AssertWon(l);
     }
@@ -153,7 +153,7 @@ public class StoryLevelTests6to9
             return !boss.gameObject.activeSelf;
         });
         Assert.Superset(new HashSet<string> { "1saw", "1daodan", "1hummer", "caster", "robot", "saber" }, seen);
-        Assert.True(bigGun && red && World.Get<bool>(l, "isGetGrown"));
+        Assert.True(bigGun && red && l.isGetGrown);
         AssertWon(l);
     }
 }

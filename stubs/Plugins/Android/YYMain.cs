@@ -11,10 +11,11 @@ namespace com.ixmevex.main
         // What MSDKtest.GoOnFail takes as a cancelled payment: any code but 1018 (auth expired) and 10086 (logged out).
         const string PayCancelledCode = "-1";
 
-        // Every call: the method name and its arguments.
-        public static readonly List<string> Calls = new List<string>();
+        // Every call of this world: the method name and its arguments.
+        public static List<string> Calls { get { return PluginAnswers.Current.yyMainCalls; } }
 
-        // Only a test sets this: yyPay then answers paid, calling the json's callbackobj.callbackfun as the plug-in would.
+        // Only a test sets this (each test starts with it false): yyPay then answers paid, calling the json's
+        // callbackobj.callbackfun as the plug-in would.
         public static bool AnswerPaidForTest = false;
 
         public static void yyPay(string json)

@@ -14,13 +14,15 @@ namespace PluginStandIns
         // Tencent MSDK state of this world.
         internal Msdk.MsdkEvent msdkEvent;
         internal Msdk.LoginRet loginRecord;
+        // The Android bridge's calls in this world.
+        internal readonly List<string> yyMainCalls = new List<string>();
 
         internal static PluginAnswers Current
         {
             get
             {
-                // The object goes with its world (EngineHost.Reset destroys the roots).
-                if (current == null || current.gameObject == null)
+                // The object goes with its world (EngineHost.Reset destroys it, and a destroyed object is null).
+                if (current == null)
                 {
                     GameObject obj = new GameObject("PluginAnswers");
                     DontDestroyOnLoad(obj);

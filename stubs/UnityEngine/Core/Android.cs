@@ -26,7 +26,6 @@ namespace UnityEngine
         }
         public void CallStatic(string methodName, params object[] args) { Method(methodName, args).Invoke(null, args); }
         public T CallStatic<T>(string methodName, params object[] args) { return (T)Method(methodName, args).Invoke(null, args); }
-        public T GetStatic<T>(string fieldName) { return (T)target.GetField(fieldName).GetValue(null); }
         public void Dispose() { }
     }
     public partial class AndroidJavaClass : AndroidJavaObject

@@ -16,24 +16,10 @@ namespace UnityEngine
         public string text { get; internal set; } = "";
         public override string ToString() { return text; }
     }
-    public partial class Texture : Object
-    {
-        public virtual int width { get; set; } = 1;
-        public virtual int height { get; set; } = 1;
-    }
-    public partial class Texture2D : Texture
-    {
-        public Texture2D() { }
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
-    }
-    public partial class Sprite : Object
-    {
-        public Texture2D texture { get; internal set; }
-    }
-    public partial class AudioClip : Object
-    {
-        public float length { get { return 1f; } }
-    }
+    public partial class Texture : Object { }
+    public partial class Texture2D : Texture { }
+    public partial class Sprite : Object { }
+    public partial class AudioClip : Object { }
     public partial class AssetBundleManifest : Object
     {
         internal readonly Dictionary<string, string[]> deps = new Dictionary<string, string[]>();
@@ -57,7 +43,7 @@ namespace UnityEngine
                     o = new TextAsset(File.ReadAllText(file)); break;
                 case ".prefab": o = Prefab.Load(file); break;
                 case ".png": case ".jpg":
-                    o = wanted == typeof(Sprite) ? new Sprite { texture = (Texture2D)Load(file, typeof(Texture2D)) } : (Object)new Texture2D(1, 1); break;
+                    o = wanted == typeof(Sprite) ? new Sprite() : (Object)new Texture2D(); break;
                 case ".wav": case ".mp3": case ".ogg": o = new AudioClip(); break;
                 case ".manifest":
                     var m = new AssetBundleManifest();
@@ -96,7 +82,6 @@ namespace UnityEngine
 
     public static partial class Resources
     {
-        internal static void Reset() { AssetFiles.Reset(); }
         static string Root { get { return Path.Combine(Application.dataPath, "Resources"); } }
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
@@ -167,11 +152,7 @@ namespace UnityEngine
         public void Unload(bool unloadAllLoadedObjects) { loaded.Remove(folder); }
     }
     public partial class AssetBundleCreateRequest : AsyncOperation { public AssetBundle assetBundle { get; internal set; } }
-    public partial class AssetBundleRequest : AsyncOperation
-    {
-        public Object[] allAssets { get; internal set; }
-        public Object asset { get { return allAssets.FirstOrDefault(); } }
-    }
+    public partial class AssetBundleRequest : AsyncOperation { public Object[] allAssets { get; internal set; } }
 
     // A prefab file: one statement a line (see the README): components on the root or a named child,
     // tags, activity, and public fields set to values or to objects in the same prefab.
@@ -194,7 +175,7 @@ namespace UnityEngine
                     int colon = line.IndexOf(':');
                     if (colon >= 0 && (eq < 0 || colon < eq))
                     {
-                        target = Child(root, line.Substring(0, colon).Trim());
+                        target = root.transform.Find(line.Substring(0, colon).Trim()).gameObject;
                         line = line.Substring(colon + 1).Trim();
                         eq = line.IndexOf('=');
                     }
@@ -227,24 +208,6 @@ namespace UnityEngine
             finally { EngineHost.LoadingAsset = was; }
         }
 
-        static GameObject Child(GameObject root, string path)
-        {
-            if (path.Length == 0) return root;
-            Transform t = root.transform;
-            foreach (string part in path.Split('/'))
-            {
-                Transform next = t.FindExisting(part);
-                if (next == null)
-                {
-                    var go = new GameObject(part, false);
-                    go.transform.SetParentRaw(t);
-                    next = go.transform;
-                }
-                t = next;
-            }
-            return t.gameObject;
-        }
-
         static void Assign(GameObject root, GameObject go, Type type, string member, string value, string file)
         {
             Component c = go.m_Components.FirstOrDefault(x => type.IsInstanceOfType(x));
@@ -266,7 +229,7 @@ namespace UnityEngine
         {
             if (value.StartsWith("@"))
             {
-                GameObject target = Child(root, value.Substring(1).Trim());
+                GameObject target = root.transform.Find(value.Substring(1).Trim()).gameObject;
                 if (t == typeof(GameObject)) return target;
                 if (t == typeof(Transform)) return target.transform;
                 return target.m_Components.FirstOrDefault(x => t.IsInstanceOfType(x)) ?? target.AddComponentInternal(t, true);

@@ -25,10 +25,10 @@ namespace UnityEngine
         static readonly List<GameObject> pending = new List<GameObject>();
         static int batch;
         static string pendingScene;
-        internal static readonly List<AsyncOperation> sceneOps = new List<AsyncOperation>();
+        static readonly List<AsyncOperation> sceneOps = new List<AsyncOperation>();
+        static int frameCount;
         internal static string activeScene = "";
         internal static bool LoadingAsset;
-        internal static int frameCount;
 
         class InvokeEntry { public MonoBehaviour Owner; public string Name; public float At; }
 
@@ -47,7 +47,7 @@ namespace UnityEngine
             roots.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); pending.Clear(); sceneOps.Clear();
             Exceptions.Clear();
             batch = 0; pendingScene = null; activeScene = ""; frameCount = 0; QuitRequested = false;
-            Time.Reset(); Input.Reset(); Physics.Reset(); Resources.Reset(); AssetBundle.Reset();
+            Time.Reset(); Input.Reset(); Physics.Reset(); AssetFiles.Reset(); AssetBundle.Reset();
             Application.persistentDataPath = persistentDataPath;
             Application.platform = platform;
             PlayerPrefs.Reset();
@@ -70,6 +70,7 @@ namespace UnityEngine
             if (SceneLoaded != null) SceneLoaded(name);
         }
         internal static void RequestScene(string name) { pendingScene = name; }
+        internal static void RequestScene(AsyncOperation op) { sceneOps.Add(op); }
 
         public static void Run(float seconds)
         {
@@ -196,10 +197,10 @@ namespace UnityEngine
         }
 
         // ---- messages ----
-        static readonly Dictionary<string, MethodInfo> methodCache = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, bool), MethodInfo> methodCache = new Dictionary<(Type, string, bool), MethodInfo>();
         internal static MethodInfo FindMethod(Type type, string name, object arg)
         {
-            string key = type.FullName + "::" + name + "::" + (arg != null);
+            var key = (type, name, arg != null);
             MethodInfo found;
             if (methodCache.TryGetValue(key, out found)) return found;
             for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
@@ -393,7 +394,6 @@ namespace UnityEngine
         internal string sceneName;
         bool m_Done;
         public bool isDone { get { return m_Done; } internal set { m_Done = value; if (value && completed != null) completed(this); } }
-        public float progress { get { return isDone ? 1f : 0.9f; } }
         public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed;
     }

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -35,7 +34,7 @@ namespace UnityEngine
                 if (go.transform.parent == null) EngineHost.AddRoot(go);
                 foreach (Component c in go.m_Components) if (c is MonoBehaviour mb) EngineHost.Track(mb);
             }
-            foreach (GameObject go in transform.SelfAndDescendants()) EngineHost.Refresh(go);
+            EngineHost.Refresh(this, true);
         }
 
         public Transform transform { get { return m_Transform; } }
@@ -55,7 +54,7 @@ namespace UnityEngine
         {
             if (m_ActiveSelf == value) return;
             m_ActiveSelf = value;
-            foreach (GameObject go in transform.SelfAndDescendants()) EngineHost.Refresh(go);
+            EngineHost.Refresh(this, true);
         }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -75,11 +74,13 @@ namespace UnityEngine
             return c;
         }
 
-        internal static bool IsBuiltIn(Type t)
+        // An engine component that a lookup may add blank: not a Transform, not a script, except the UI behaviours.
+        static bool IsBuiltIn(Type t)
         {
-            return t.Assembly == typeof(Object).Assembly && typeof(Component).IsAssignableFrom(t) && !typeof(Transform).IsAssignableFrom(t) && !typeof(MonoBehaviour).IsAssignableFrom(t) || t.Assembly == typeof(Object).Assembly && typeof(EventSystems.UIBehaviour).IsAssignableFrom(t);
+            if (t.Assembly != typeof(Object).Assembly || !typeof(Component).IsAssignableFrom(t) || typeof(Transform).IsAssignableFrom(t)) return false;
+            return !typeof(MonoBehaviour).IsAssignableFrom(t) || typeof(EventSystems.UIBehaviour).IsAssignableFrom(t);
         }
-        internal Component Blank(Type t)
+        Component Blank(Type t)
         {
             return IsBuiltIn(t) ? AddComponentInternal(t, true) : null;
         }
@@ -119,20 +120,16 @@ namespace UnityEngine
             return (T)(object)Blank(typeof(T));
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        public void SendMessage(string methodName, object value)
         {
             bool received = false;
             foreach (Component c in m_Components.ToArray())
             {
-                if (!(c is MonoBehaviour mb) || c.m_Destroyed) continue;
-                MethodInfo m = EngineHost.FindMethod(c.GetType(), methodName, value);
-                if (m == null) continue;
+                if (!(c is MonoBehaviour mb) || c.m_Destroyed || EngineHost.FindMethod(c.GetType(), methodName, value) == null) continue;
                 received = true;
-                EngineHost.Call(mb, m, m.GetParameters().Length == 0 ? null : new[] { value });
+                EngineHost.Message(mb, methodName, value);
             }
-            if (!received && options == SendMessageOptions.RequireReceiver)
+            if (!received)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
@@ -140,14 +137,14 @@ namespace UnityEngine
         public static GameObject Find(string name)
         {
             string path = name.TrimStart('/');
-            string[] parts = path.Split('/');
+            string[] parts = path.Split(new[] { '/' }, 2);
             bool anyInactive = false;
             foreach (GameObject root in EngineHost.Roots())
             {
-                if (path.Contains("/"))
+                if (parts.Length > 1)
                 {
                     if (root.name != parts[0]) continue;
-                    Transform t = root.transform.FindExisting(string.Join("/", parts.Skip(1)));
+                    Transform t = root.transform.FindExisting(parts[1]);
                     if (t != null) { if (t.gameObject.activeInHierarchy) return t.gameObject; anyInactive = true; }
                     continue;
                 }
@@ -156,7 +153,7 @@ namespace UnityEngine
             }
             if (anyInactive) return null;
             GameObject placeholder = new GameObject(parts[0]);
-            return parts.Length == 1 ? placeholder : placeholder.transform.Find(string.Join("/", parts.Skip(1))).gameObject;
+            return parts.Length == 1 ? placeholder : placeholder.transform.Find(parts[1]).gameObject;
         }
         public static GameObject FindGameObjectWithTag(string tag)
         {

@@ -28,16 +28,10 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Object o ? this == o : other == null && IsNull(this); }
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 
-        public static Object Instantiate(Object original) { return Cloner.Clone(original, null, false, null, null); }
-        public static Object Instantiate(Object original, Transform parent) { return Cloner.Clone(original, parent, false, null, null); }
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) { return Cloner.Clone(original, parent, instantiateInWorldSpace, null, null); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Clone(original, null, true, position, rotation); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return Cloner.Clone(original, parent, true, position, rotation); }
+        public static Object Instantiate(Object original) { return Cloner.Clone(original, null, null); }
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Clone(original, position, rotation); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent); }
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Instantiate((Object)original, parent, worldPositionStays); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Instantiate((Object)original, position, rotation, parent); }
 
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t)
@@ -72,14 +66,15 @@ namespace UnityEngine
     // Copies an object tree as Instantiate does: serialized fields are copied, references inside the copy point into the copy.
     static class Cloner
     {
-        public static Object Clone(Object original, Transform parent, bool worldStays, Vector3? pos, Quaternion? rot)
+        // The copy is a root: at the given place, or where the original is.
+        public static Object Clone(Object original, Vector3? pos, Quaternion? rot)
         {
             if (ReferenceEquals(original, null) || original.m_Destroyed) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject src = original as GameObject ?? (original as Component)?.gameObject;
             if (src == null)
             {
                 var copy = (Object)Activator.CreateInstance(original.GetType(), true);
-                CopyFields(original, copy, new Dictionary<Object, Object>(), false);
+                CopyFields(original, copy, new Dictionary<Object, Object>());
                 copy.name = original.name + "(Clone)";
                 return copy;
             }
@@ -91,10 +86,9 @@ namespace UnityEngine
                 root = CopyTree(src, map);
                 root.name = src.name + "(Clone)";
                 Transform t = root.transform;
-                if (parent != null) t.SetParent(parent, false);
-                if (pos.HasValue) { t.position = pos.Value; t.rotation = rot.Value; }
-                else if (parent == null || worldStays) { t.position = src.transform.position; t.rotation = src.transform.rotation; }
-                foreach (var pair in map) CopyFields(pair.Key, pair.Value, map, true);
+                t.position = pos ?? src.transform.position;
+                t.rotation = rot ?? src.transform.rotation;
+                foreach (var pair in map) CopyFields(pair.Key, pair.Value, map);
                 root.RegisterTree();
             }
             finally { EngineHost.EndBatch(); }
@@ -144,7 +138,7 @@ namespace UnityEngine
             }
         }
 
-        public static void CopyFields(Object from, Object to, Dictionary<Object, Object> map, bool remap)
+        public static void CopyFields(Object from, Object to, Dictionary<Object, Object> map)
         {
             if (from is GameObject || from is Transform) return;
             foreach (FieldInfo f in Fields(from.GetType()))

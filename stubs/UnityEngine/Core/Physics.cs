@@ -67,13 +67,15 @@ namespace UnityEngine
         {
             var all = EngineHost.AllObjects().Where(g => g.activeInHierarchy)
                 .SelectMany(g => g.m_Components.OfType<Collider>()).Where(c => c.enabled && !c.m_Blank && !c.m_Destroyed).ToList();
+            // each collider's world box once a step, not once a pair
+            Bounds[] bounds = all.Select(c => c.WorldBounds()).ToArray();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < all.Count; i++)
                 for (int j = i + 1; j < all.Count; j++)
                 {
                     Collider a = all[i], b = all[j];
                     if (!a.isTrigger && !b.isTrigger || a.gameObject == b.gameObject) continue;
-                    if (a.WorldBounds().Intersects(b.WorldBounds())) now.Add((a, b));
+                    if (bounds[i].Intersects(bounds[j])) now.Add((a, b));
                 }
             foreach (var p in now)
             {

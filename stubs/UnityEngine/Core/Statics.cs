@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -13,10 +12,10 @@ namespace UnityEngine
         static bool inFixed;
         public static float timeScale { get; set; } = 1f;
         public static float time { get; private set; }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float fixedDeltaTime { get; } = 0.02f;
         public static float deltaTime { get { return inFixed ? fixedDeltaTime : EngineHost.FrameTime * timeScale; } }
 
-        internal static void Reset() { timeScale = 1f; time = 0; fixedAccumulator = 0; fixedDeltaTime = 0.02f; }
+        internal static void Reset() { timeScale = 1f; time = 0; fixedAccumulator = 0; }
         internal static void BeginFrame()
         {
             time += EngineHost.FrameTime * timeScale;
@@ -41,7 +40,7 @@ namespace UnityEngine
 
     public static partial class Input
     {
-        static Vector3 mouse, lastMouse;
+        static Vector3 mouse, lastMouse, deltaMouse;
         static bool held, wasHeld;
         static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), lastKeys = new HashSet<KeyCode>(), frameKeys = new HashSet<KeyCode>();
         static bool down, up;
@@ -63,7 +62,6 @@ namespace UnityEngine
             deltaMouse = mouse - lastMouse; lastMouse = mouse;
             wasHeld = held;
         }
-        static Vector3 deltaMouse;
 
         public static Vector3 mousePosition { get { return mouse; } }
         public static bool GetMouseButton(int button) { return button == 0 && held; }
@@ -82,8 +80,8 @@ namespace UnityEngine
 
     public static partial class Screen
     {
-        public static int width { get; set; } = 1920;
-        public static int height { get; set; } = 1080;
+        public static int width { get; } = 1920;
+        public static int height { get; } = 1080;
     }
 
     // Screen pixels map to the world linearly: the screen's height is 10 world units, centred on the camera.
@@ -103,7 +101,6 @@ namespace UnityEngine
                 return placeholder.GetComponent<Camera>();
             }
         }
-        public float depth { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public Vector3 ScreenToWorldPoint(Vector3 p)
         {
@@ -121,7 +118,7 @@ namespace UnityEngine
     {
         static string dataPath_;
         public static RuntimePlatform platform { get; internal set; } = RuntimePlatform.Android;
-        public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "touchdota");
+        public static string persistentDataPath { get; internal set; } = Path.Combine(Path.GetTempPath(), "touchdota");
         public static string dataPath
         {
             get
@@ -135,7 +132,6 @@ namespace UnityEngine
                 if (dir == null) dir = Directory.GetCurrentDirectory();
                 return dataPath_ = Path.Combine(dir, "002_Assets", "src", "Assets").Replace('\\', '/');
             }
-            set { dataPath_ = value; }
         }
         static string SourceFile([System.Runtime.CompilerServices.CallerFilePath] string path = null) { return path; }
         public static int targetFrameRate { get; set; } = 45;
@@ -145,7 +141,7 @@ namespace UnityEngine
 
     public static partial class Debug
     {
-        public static Action<string> Output = Console.WriteLine;
+        static void Output(string line) { Console.WriteLine(line); }
         public static void Log(object message) { Output(message == null ? "Null" : message.ToString()); }
         public static void LogWarning(object message) { Output("Warning: " + message); }
         public static void LogError(object message) { Output("Error: " + message); }
@@ -200,7 +196,7 @@ namespace UnityEngine.SceneManagement
         public static AsyncOperation LoadSceneAsync(string sceneName)
         {
             var op = new AsyncOperation { sceneName = sceneName };
-            EngineHost.sceneOps.Add(op);
+            EngineHost.RequestScene(op);
             return op;
         }
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return LoadSceneAsync(sceneName); }

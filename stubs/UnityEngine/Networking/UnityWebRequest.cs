@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityWebRequest: real HTTP through System.Net.Http, the exchange running in the background.
+// Stand-in for Unity's UnityWebRequest (and the AsyncOperation hooks it needs): real HTTP through System.Net.Http, the exchange running in the background.
 using System;
 using System.Collections.Concurrent;
 using System.Net.Http;
@@ -21,7 +21,6 @@ namespace UnityEngine.Networking
         readonly byte[] form;
         UnityWebRequestAsyncOperation operation;
         CancellationTokenSource abort;
-        volatile bool done;
 
         UnityWebRequest(string url, byte[] form) { this.url = url; this.form = form; }
 
@@ -40,7 +39,6 @@ namespace UnityEngine.Networking
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
-            Deliver();
             if (operation != null) throw new InvalidOperationException("UnityWebRequest has already been sent; cannot begin a request more than once");
             operation = new UnityWebRequestAsyncOperation();
             abort = new CancellationTokenSource();
@@ -63,7 +61,7 @@ namespace UnityEngine.Networking
 
         public void Dispose()
         {
-            if (abort != null && !done) abort.Cancel();
+            if (abort != null && !operation.isDone) abort.Cancel();
         }
 
         async Task Exchange(HttpRequestMessage message, CancellationToken cancel)
@@ -103,15 +101,12 @@ namespace UnityEngine.Networking
             isHttpError = httpError;
             isNetworkError = !httpError && err != null;
             error = err;
-            done = true;
             operation.MarkDone();
             finished.Enqueue(operation);
         }
 
-        /// <summary>
-        /// Raises `completed` of the requests that have finished, on the calling thread. The engine's frame calls it,
-        /// as Unity raises `completed` on the main thread; it also runs on each SendWebRequest.
-        /// </summary>
+        // Raises `completed` of the requests that have finished, on the game's thread: the engine's frame calls it, as
+        // Unity raises `completed` on the main thread.
         internal static void Deliver()
         {
             UnityWebRequestAsyncOperation op;
@@ -120,4 +115,14 @@ namespace UnityEngine.Networking
     }
 
     public partial class UnityWebRequestAsyncOperation : AsyncOperation { }
+}
+
+namespace UnityEngine
+{
+    public partial class AsyncOperation
+    {
+        // Marks the operation done from a background thread without raising `completed`, which Deliver raises later.
+        internal void MarkDone() { Volatile.Write(ref m_Done, true); }
+        internal void RaiseCompleted() { Action<AsyncOperation> c = completed; if (c != null) c(this); }
+    }
 }

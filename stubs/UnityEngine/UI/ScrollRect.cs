@@ -3,7 +3,7 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public partial class ScrollRect : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
+    public partial class ScrollRect : UIBehaviour, IBeginDragHandler, IDragHandler
     {
         Vector2 m_Normalized, m_DragStart, m_Dragged;
 
@@ -33,6 +33,5 @@ namespace UnityEngine.UI
             if (over == 0f) return v;
             return v - over + (1f - 1f / (Mathf.Abs(over) * 0.55f + 1f)) * Mathf.Sign(over);
         }
-        public void OnEndDrag(PointerEventData eventData) { }
     }
 }

@@ -18,19 +18,17 @@ public class DCGesture : MonoBehaviour {
 	public static DCGesture instance;
 
 	//$1 parameters
-	public const int NumPoints = 64;
-	public const double SquareSize = 250.0;
-	public const double AngleRange = 45.0 * Math.PI / 180.0;
-	public const double AnglePrecision = 2.0 * Math.PI / 180.0;
-	public const bool BoundedRotation = true;
+	const int NumPoints = 64;
+	const double SquareSize = 250.0;
+	const double AngleRange = 45.0 * Math.PI / 180.0;
+	const double AnglePrecision = 2.0 * Math.PI / 180.0;
 	//a thin stroke keeps at least this aspect ratio when scaled to the square (a line has no width to scale)
-	public const double MinAspect = 0.3;
+	const double MinAspect = 0.3;
 	static readonly double Phi = 0.5 * (-1.0 + Math.Sqrt(5.0));
-	static readonly double HalfDiagonal = 0.5 * Math.Sqrt(SquareSize * SquareSize + SquareSize * SquareSize);
 
 	//straight line: every point within LineTolerance * length of the segment first->last,
 	//and never going back along it by more than LineTolerance * length
-	public const double LineTolerance = 0.12;
+	const double LineTolerance = 0.12;
 
 	//a stroke shorter than this part of the screen height is a tap
 	public float minStrokeRatio = 0.05f;
@@ -44,7 +42,6 @@ public class DCGesture : MonoBehaviour {
 	class Template
 	{
 		public string ID;
-		public string Name;
 		public List<Point2D> Points;
 	}
 	static List<Template> templates;
@@ -181,26 +178,16 @@ public class DCGesture : MonoBehaviour {
 		if (points == null || points.Count < 2 || PathLength(points) < minLength)
 			return null;
 
-		string lineName = GetLineName(points);
-		if (lineName != null)
-			return lineName;
-
+		//直线和直线模板(彼此不分方向)按笔划方向给名
+		if (IsStraight(points))
+			return DirectionName(points);
 		string id = Recognize(points);
-		//直线模板彼此不分方向，按笔划方向给名
 		if (id == "10001" || id == "10002")
 			return DirectionName(points);
 		return id;
 	}
 
-	/// <summary>"LefttLine", "RightLine", "UpLine" or "DownLine" for a straight stroke, otherwise null.</summary>
-	public static string GetLineName(List<Point2D> points)
-	{
-		if (!IsStraight(points))
-			return null;
-		return DirectionName(points);
-	}
-
-	public static bool IsStraight(List<Point2D> points)
+	static bool IsStraight(List<Point2D> points)
 	{
 		if (points == null || points.Count < 2)
 			return false;
@@ -226,8 +213,8 @@ public class DCGesture : MonoBehaviour {
 		return true;
 	}
 
-	/// <summary>Direction of first->last point by its dominant axis (y grows up).</summary>
-	public static string DirectionName(List<Point2D> points)
+	/// <summary>"LefttLine", "RightLine", "UpLine" or "DownLine": direction of first->last point by its dominant axis (y grows up).</summary>
+	static string DirectionName(List<Point2D> points)
 	{
 		double dx = points[points.Count - 1].x - points[0].x;
 		double dy = points[points.Count - 1].y - points[0].y;
@@ -237,22 +224,8 @@ public class DCGesture : MonoBehaviour {
 	}
 
 	/// <summary>$1 recogniser: the ID of the closest SampleGestures_V100 template.</summary>
-	public static string Recognize(List<Point2D> points)
+	static string Recognize(List<Point2D> points)
 	{
-		double score;
-		return Recognize(points, out score);
-	}
-
-	public static string Recognize(List<Point2D> points, out double score)
-	{
-		string templateName;
-		return Recognize(points, out score, out templateName);
-	}
-
-	public static string Recognize(List<Point2D> points, out double score, out string templateName)
-	{
-		score = 0;
-		templateName = null;
 		if (points == null || points.Count < 2 || PathLength(points) <= 0)
 			return null;
 		LoadTemplates();
@@ -271,13 +244,11 @@ public class DCGesture : MonoBehaviour {
 		}
 		if (bestTemplate == null)
 			return null;
-		score = 1.0 - best / HalfDiagonal;
-		templateName = bestTemplate.Name;
 		return bestTemplate.ID;
 	}
 
 	/// <summary>Reads every getGesture&lt;ID&gt;[_n] template of SampleGestures_V100 once.</summary>
-	public static void LoadTemplates()
+	static void LoadTemplates()
 	{
 		if (templates != null)
 			return;
@@ -300,7 +271,6 @@ public class DCGesture : MonoBehaviour {
 				continue;
 			Template t = new Template();
 			t.ID = id;
-			t.Name = method.Name;
 			t.Points = Normalize(points);
 			list.Add(t);
 			if (IsStraight(points))
@@ -310,7 +280,6 @@ public class DCGesture : MonoBehaviour {
 				reversed.Reverse();
 				Template r = new Template();
 				r.ID = id;
-				r.Name = method.Name + " reversed";
 				r.Points = Normalize(reversed);
 				list.Add(r);
 			}
@@ -318,29 +287,19 @@ public class DCGesture : MonoBehaviour {
 		templates = list;
 	}
 
-	public static int TemplateCount
-	{
-		get
-		{
-			LoadTemplates();
-			return templates.Count;
-		}
-	}
-
 	/// <summary>$1 steps 1-4: resample, rotate to the indicative angle, scale to the square, move the centroid to the origin.</summary>
-	public static List<Point2D> Normalize(List<Point2D> points)
+	static List<Point2D> Normalize(List<Point2D> points)
 	{
 		List<Point2D> result = Resample(points, NumPoints);
 		double radians = IndicativeAngle(result);
 		result = RotateBy(result, -radians);
 		result = ScaleTo(result, SquareSize);
-		if (BoundedRotation)
-			result = RotateBy(result, radians);
+		result = RotateBy(result, radians);
 		result = TranslateTo(result, new Point2D(0, 0));
 		return result;
 	}
 
-	public static List<Point2D> Resample(List<Point2D> points, int n)
+	static List<Point2D> Resample(List<Point2D> points, int n)
 	{
 		double interval = PathLength(points) / (n - 1);
 		double D = 0.0;
@@ -375,13 +334,13 @@ public class DCGesture : MonoBehaviour {
 		return result;
 	}
 
-	public static double IndicativeAngle(List<Point2D> points)
+	static double IndicativeAngle(List<Point2D> points)
 	{
 		Point2D c = Centroid(points);
 		return Math.Atan2(c.y - points[0].y, c.x - points[0].x);
 	}
 
-	public static List<Point2D> RotateBy(List<Point2D> points, double radians)
+	static List<Point2D> RotateBy(List<Point2D> points, double radians)
 	{
 		Point2D c = Centroid(points);
 		double cos = Math.Cos(radians);
@@ -396,7 +355,7 @@ public class DCGesture : MonoBehaviour {
 		return result;
 	}
 
-	public static List<Point2D> ScaleTo(List<Point2D> points, double size)
+	static List<Point2D> ScaleTo(List<Point2D> points, double size)
 	{
 		double minX = double.MaxValue, maxX = double.MinValue, minY = double.MaxValue, maxY = double.MinValue;
 		for (int i = 0; i < points.Count; i++)
@@ -419,7 +378,7 @@ public class DCGesture : MonoBehaviour {
 		return result;
 	}
 
-	public static List<Point2D> TranslateTo(List<Point2D> points, Point2D pt)
+	static List<Point2D> TranslateTo(List<Point2D> points, Point2D pt)
 	{
 		Point2D c = Centroid(points);
 		List<Point2D> result = new List<Point2D>(points.Count);
@@ -472,7 +431,7 @@ public class DCGesture : MonoBehaviour {
 		return d / n;
 	}
 
-	public static Point2D Centroid(List<Point2D> points)
+	static Point2D Centroid(List<Point2D> points)
 	{
 		double x = 0.0, y = 0.0;
 		for (int i = 0; i < points.Count; i++)
@@ -483,7 +442,7 @@ public class DCGesture : MonoBehaviour {
 		return new Point2D(x / points.Count, y / points.Count);
 	}
 
-	public static double PathLength(List<Point2D> points)
+	static double PathLength(List<Point2D> points)
 	{
 		double d = 0.0;
 		for (int i = 1; i < points.Count; i++)
@@ -491,7 +450,7 @@ public class DCGesture : MonoBehaviour {
 		return d;
 	}
 
-	public static double Distance(Point2D p1, Point2D p2)
+	static double Distance(Point2D p1, Point2D p2)
 	{
 		double dx = p2.x - p1.x;
 		double dy = p2.y - p1.y;

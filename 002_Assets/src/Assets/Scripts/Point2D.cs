@@ -12,9 +12,4 @@ public class Point2D
 		this.x = x;
 		this.y = y;
 	}
-
-	public override string ToString()
-	{
-		return "(" + x + ", " + y + ")";
-	}
 }

@@ -19,17 +19,6 @@ public class HttpOp : QSingleton<HttpOp>
     {
     }
 
-    /// <summary>
-    /// 服务器地址, read on every report so that it can be set while the game runs.
-    /// </summary>
-    public string ReportUrl
-    {
-        get
-        {
-            return Environment.GetEnvironmentVariable(ReportUrlSetting);
-        }
-    }
-
     // 首次打开游戏 (channel, e.g. "61game")
     public void HttpSendLogin(string channel)
     {
@@ -90,7 +79,8 @@ public class HttpOp : QSingleton<HttpOp>
             line += " " + fields[i] + "=" + value;
         }
 
-        string url = ReportUrl;
+        //服务器地址, read on every report so that it can be set while the game runs
+        string url = Environment.GetEnvironmentVariable(ReportUrlSetting);
         if (string.IsNullOrEmpty(url))
         {
             Debug.Log("HttpOp: " + line + " (not sent: " + ReportUrlSetting + " is not set)");

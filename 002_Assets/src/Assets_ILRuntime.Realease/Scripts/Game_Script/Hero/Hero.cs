@@ -31,24 +31,18 @@ public class Hero : MonoBehaviour
     private float damageSkillTimer;
     private float controllSkillTimer;
 
-    protected Transform mouthPos;
-    protected AudioSource audioSource;
+    private Transform mouthPos;
+    private AudioSource audioSource;
 
     protected virtual void Awake()
     {
         psPercent = 0.02f;
         damageSkillCD = 30f;
         controllSkillCD = 30f;
-        DamageSkillKeepTime = 2f;
-        ControlSkillKeepTime = 1f;
         isCanDamageSkill = true;
         isCanControllSkill = true;
 
         mouthPos = transform.Find("Mouth");
-        if (mouthPos == null)
-        {
-            mouthPos = transform;
-        }
         audioSource = GetComponent<AudioSource>();
         SetAudioSource();
     }
@@ -87,32 +81,22 @@ public class Hero : MonoBehaviour
     /// </summary>
     private void SkillCoolDown()
     {
-        if (!isCanDamageSkill)
-        {
-            damageSkillTimer += Time.deltaTime;
-            if (damageSkillTimer >= damageSkillCD)
-            {
-                isCanDamageSkill = true;
-                RestoreSkillIcon("SkillIcon/Skill_Damage");
-            }
-        }
-        else
-        {
-            damageSkillTimer = 0;
-        }
+        CoolDown(ref isCanDamageSkill, ref damageSkillTimer, damageSkillCD, "SkillIcon/Skill_Damage");
+        CoolDown(ref isCanControllSkill, ref controllSkillTimer, controllSkillCD, "SkillIcon/Skill_Controll");
+    }
 
-        if (!isCanControllSkill)
+    private void CoolDown(ref bool isCanSkill, ref float timer, float cd, string iconPath)
+    {
+        if (isCanSkill)
         {
-            controllSkillTimer += Time.deltaTime;
-            if (controllSkillTimer >= controllSkillCD)
-            {
-                isCanControllSkill = true;
-                RestoreSkillIcon("SkillIcon/Skill_Controll");
-            }
+            timer = 0;
+            return;
         }
-        else
+        timer += Time.deltaTime;
+        if (timer >= cd)
         {
-            controllSkillTimer = 0;
+            isCanSkill = true;
+            RestoreSkillIcon(iconPath);
         }
     }
 
@@ -133,34 +117,19 @@ public class Hero : MonoBehaviour
 
     #region Speaking
 
-    IEnumerator IESpeaking(int wordNum, float speed, Action<Hero> Func)
-    {
-        while (wordNum > 0)
-        {
-            GameObject word = ObjectPool.GetInstance().GetObject("word", mouthPos.position, Quaternion.identity, ObjectPool.PrefabType.Effect);
-            word.gameObject.SetActive(true);
-            word.GetComponent<Word_Change>().mouseForward = mouthPos;
-            wordNum--;
-            yield return new WaitForSeconds(speed);
-        }
-
-        StopAudioSource("speak_monster");
-
-        if (Func != null)
-        {
-            Func(this);
-        }
-    }
-
+    //index < 0: the word keeps the texture it has
     IEnumerator IESpeaking(int wordTime, int index, float speed, Action<Hero> Func)
     {
         while (wordTime > 0)
         {
             GameObject word = ObjectPool.GetInstance().GetObject("word", mouthPos.position, Quaternion.identity, ObjectPool.PrefabType.Effect);
-            word.gameObject.SetActive(true);
+            word.SetActive(true);
             Word_Change wordSrc = word.GetComponent<Word_Change>();
             wordSrc.mouseForward = mouthPos;
-            wordSrc.SetTexture(index);
+            if (index >= 0)
+            {
+                wordSrc.SetTexture(index);
+            }
             wordTime--;
             yield return new WaitForSeconds(speed);
         }
@@ -177,7 +146,7 @@ public class Hero : MonoBehaviour
     public void StartFreeSpeaking(int wordNum, float speed, Action<Hero> Func)
     {
         PlayAudioSource("speak_monster", true, 1.0f);
-        StartCoroutine(IESpeaking(wordNum, speed, Func));
+        StartCoroutine(IESpeaking(wordNum, -1, speed, Func));
     }
 
     //按词数讲话（无差错讲话）
@@ -191,7 +160,7 @@ public class Hero : MonoBehaviour
 
     #region Base Audio
 
-    protected void PlayAudioSource(string audioName, bool isLoop = false, float volume = 1.0f)
+    private void PlayAudioSource(string audioName, bool isLoop, float volume)
     {
         if (audioSource && audioSource.enabled)
         {

@@ -56,7 +56,6 @@ public class Hero_Archer : Hero
         Vector3 pos = new Vector3(level.screenRangeMax.x * 0.5f, level.screenRangeMax.y * 0.5f, level.MonsterCreater_land.transform.position.z);
         GameObject obj = ObjectPool.GetInstance().GetObject("archer_feng", pos, Quaternion.identity, ObjectPool.PrefabType.Effect);
         WildWind wind = obj.GetComponent<WildWind>();
-        wind.Hero_Archer = this;
         wind.ControlSkillKeepTime = ControlSkillKeepTime;
         obj.SetActive(true);
     }

@@ -12,7 +12,6 @@ public class Hero_Caster : Hero
     // 时间减缓中 (Caster_NA 加速, Caster_TimeStop 结束时置 false)
     public bool isTimeStoped;
 
-    private int lightBeamDamage;
     private float timeStopTime;
 
     protected override void Awake()
@@ -23,7 +22,6 @@ public class Hero_Caster : Hero
         ControlSkillKeepTime = 5f;
         anim = GetComponent<Animator>();
         isTimeStoped = false;
-        lightBeamDamage = 1;
         timeStopTime = 1f;
     }
 
@@ -52,9 +50,7 @@ public class Hero_Caster : Hero
     public override void DamageSkill()
     {
         GameObject obj = ObjectPool.GetInstance().GetObject("caster_lightbeam", transform.position, Quaternion.identity, ObjectPool.PrefabType.Effect);
-        Caster_LightBeam beam = obj.GetComponent<Caster_LightBeam>();
-        beam.Hero_Caster = this;
-        beam.damage = lightBeamDamage;
+        obj.GetComponent<Caster_LightBeam>().Hero_Caster = this;
         obj.SetActive(true);
     }
 

@@ -30,9 +30,7 @@ public class Hero_Saber : Hero
         //剑从屏幕上方落到怪物身上
         Vector3 pos = new Vector3(target.transform.position.x, TouchDotaConfig.GetCurrentLevel().screenRangeMax.y, target.transform.position.z);
         GameObject obj = ObjectPool.GetInstance().GetObject("saber_na", pos, Quaternion.identity, ObjectPool.PrefabType.Effect);
-        Saber_NA na = obj.GetComponent<Saber_NA>();
-        na.targetObj = target;
-        na.hero_saber = gameObject;
+        obj.GetComponent<Saber_NA>().targetObj = target;
         obj.SetActive(true);
     }
 
@@ -46,7 +44,6 @@ public class Hero_Saber : Hero
         GameObject obj = ObjectPool.GetInstance().GetObject("saber_ps", transform.position, Quaternion.identity, ObjectPool.PrefabType.Effect);
         PS_light light = obj.GetComponent<PS_light>();
         light.targetPos = target.position;
-        light.targetMonster = target;
         light.hero_Saber = this;
         light.effectObj = effectObj;
         obj.SetActive(true);
