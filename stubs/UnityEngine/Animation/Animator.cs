@@ -22,7 +22,14 @@ namespace UnityEngine
         }
 
         public void SetTrigger(string name) { m_Bools[name] = true; Enter(name); }
-        public void SetBool(string name, bool value) { m_Bools[name] = value; if (value) Enter(name); }
+        // A bool turned on leads to its state; turned off, it leaves that state for the default one.
+        public void SetBool(string name, bool value)
+        {
+            bool was = GetBool(name);
+            m_Bools[name] = value;
+            if (value && !was) Enter(name);
+            else if (!value && was && m_State == StateOf(name)) Play("");
+        }
         public bool GetBool(string name) { bool v; return m_Bools.TryGetValue(name, out v) && v; }
         // An int leads to the state mapped to "name=value" (the controller's transitions on it), if the host or prefab maps one.
         public void SetInteger(string name, int value) { string state; if (stateOnTrigger.TryGetValue(name + "=" + value, out state)) Play(state); }
@@ -38,10 +45,9 @@ namespace UnityEngine
         // "Death" has no way out, as in the game's controllers.
         void Enter(string parameter)
         {
-            if (m_State == "Death") return;
-            string state;
-            Play(stateOnTrigger.TryGetValue(parameter, out state) ? state : parameter);
+            if (m_State != "Death") Play(StateOf(parameter));
         }
+        string StateOf(string parameter) { string state; return stateOnTrigger.TryGetValue(parameter, out state) ? state : parameter; }
 
         // As Unity (keepAnimatorStateOnDisable false): a deactivated Animator goes back to its default state and parameters.
         internal void ResetOnDisable()

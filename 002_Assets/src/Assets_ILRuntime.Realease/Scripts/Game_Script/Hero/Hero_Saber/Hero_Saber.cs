@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class Hero_Saber : Hero
 {
-    // 需要 layer0 状态 "hummer" 与 bool 参数 "Skill" (Saber_Hummer)
+    // bool 参数 "Skill" 进入状态 "hummer" (Saber_Hummer)
     public Animator anim;
 
     protected override void Awake()
@@ -17,12 +17,6 @@ public class Hero_Saber : Hero
         DamageSkillKeepTime = 10f;
         ControlSkillKeepTime = 10f;
         anim = GetComponent<Animator>();
-    }
-
-    protected override void Update()
-    {
-        base.Update();
-        HummerAnimation();
     }
 
     public override void NormalAttack(GameObject target)
@@ -61,25 +55,5 @@ public class Hero_Saber : Hero
         GameObject obj = ObjectPool.GetInstance().GetObject("Saber_hummerskill", transform.position, Quaternion.identity, ObjectPool.PrefabType.Effect);
         obj.GetComponent<Saber_Hummer>().hero_saber = this;
         obj.SetActive(true);
-    }
-
-    /// <summary>
-    /// 大锤动画：bool "Skill" 为 true 进入 "hummer"，为 false 回到 "idle"
-    /// </summary>
-    private void HummerAnimation()
-    {
-        if (anim == null)
-        {
-            return;
-        }
-        bool isHummer = anim.GetCurrentAnimatorStateInfo(0).IsName("hummer");
-        if (anim.GetBool("Skill") && !isHummer)
-        {
-            anim.Play("hummer");
-        }
-        else if (!anim.GetBool("Skill") && isHummer)
-        {
-            anim.Play("idle");
-        }
     }
 }
