@@ -75,7 +75,8 @@ namespace UnityEngine
                 {
                     Collider a = all[i], b = all[j];
                     if (!a.isTrigger && !b.isTrigger || a.gameObject == b.gameObject) continue;
-                    if (bounds[i].Intersects(bounds[j])) now.Add((a, b));
+                    // a pair keeps the order it was first seen in, whatever the hierarchy's order now
+                    if (bounds[i].Intersects(bounds[j])) now.Add(touching.Contains((b, a)) ? (b, a) : (a, b));
                 }
             foreach (var p in now)
             {
