@@ -224,7 +224,7 @@ namespace UnityEngine
         {
             try { return m.Invoke(target, args); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); return null; }
-            catch (ArgumentException e) { Debug.LogException(e); return null; }
+            catch (Exception e) { Debug.LogException(e); return null; }
         }
 
         internal static void Report(Exception e) { Exceptions.Add(e); }
