@@ -6,55 +6,13 @@ using System.Collections.Generic;
 /// </summary>
 public class Rune : MonoBehaviour {
 
-    private string runeType;         //符文ID，与手势识别结果相同，如 "10003"
-    private Texture runeTexture;     //符文贴图
-    private bool isLock = false;     //锁住的符文不能被攻击
-    private bool isDestroy = false;  //已被打碎
-    private bool isSpecialRune = false;  //特殊符文（绿色）
-    private bool isCanRotation = false;  //解锁时翻转显示
-    private Vector2 pos = Vector2.zero;  //在怪物头上排列的格子坐标
-
-    public string RuneType
-    {
-        get { return runeType; }
-        set { runeType = value; }
-    }
-
-    public Texture RuneTexture
-    {
-        get { return runeTexture; }
-        set { runeTexture = value; }
-    }
-
-    public bool IsLock
-    {
-        get { return isLock; }
-        set { isLock = value; }
-    }
-
-    public bool IsDestroy
-    {
-        get { return isDestroy; }
-        set { isDestroy = value; }
-    }
-
-    public bool IsSpecialRune
-    {
-        get { return isSpecialRune; }
-        set { isSpecialRune = value; }
-    }
-
-    public bool IsCanRotation
-    {
-        get { return isCanRotation; }
-        set { isCanRotation = value; }
-    }
-
-    public Vector2 Pos
-    {
-        get { return pos; }
-        set { pos = value; }
-    }
+    public string RuneType { get; set; }         //符文ID，与手势识别结果相同，如 "10003"
+    public Texture RuneTexture { get; set; }     //符文贴图
+    public bool IsLock { get; set; }             //锁住的符文不能被攻击
+    public bool IsDestroy { get; set; }          //已被打碎
+    public bool IsSpecialRune { get; set; }      //特殊符文（绿色）
+    public bool IsCanRotation { get; set; }      //解锁时翻转显示
+    public Vector2 Pos { get; set; }             //在怪物头上排列的格子坐标
 
     /// <summary>
     /// 按符文ID和排列算法取贴图，生成一个普通符文
@@ -74,8 +32,8 @@ public class Rune : MonoBehaviour {
             Debug.LogWarning("Rune texture not found: " + runeName + " method " + method);
             return false;
         }
-        runeType = runeName;
-        runeTexture = tex;
+        RuneType = runeName;
+        RuneTexture = tex;
         return true;
     }
 
@@ -84,7 +42,7 @@ public class Rune : MonoBehaviour {
     /// </summary>
     public void DestroyRune()
     {
-        isDestroy = true;
+        IsDestroy = true;
         gameObject.SetActive(false);
     }
 
