@@ -42,6 +42,7 @@ public class ModeTests
         int gold = XmlHelper.GetInstance().Golds;
         Assert.Equal("Level0", World.Scene);
         Assert.True(Find("Environment/model_castle_night").activeSelf && !Find("Environment/model_castle_day").activeSelf && Find("Lights/Lights_night").activeSelf);
+        Assert.Equal("level_night", level.GetComponent<AudioSource>().clip.name);
         World.Field(level, "arMedalScore").SetValue(level, 10f);        // the archer's medal at 10 points, not 100, to keep the run short
         AudioSource music = level.GetComponent<AudioSource>();
 

@@ -1170,6 +1170,8 @@ public class Level0Main:LevelMain
 		{
 		}else if(e == EDayNight.night)
 		{
+			SetLevelType(LevelType.night);
+			SetAudioSource();
 			RenderSettings.ambientIntensity = 0.5f;
 			RenderSettings.ambientSkyColor = new Color(0, 0, 0);
 			RenderSettings.ambientEquatorColor = new Color(0, 0, 0);
