@@ -147,6 +147,24 @@ public class HeroTests
         Assert.Empty(EngineHost.Exceptions);
     }
 
+    // The hammer turns drawing on again when the level is left under it (Saber_Hummer.OnDestroy); the next level draws.
+    [Fact]
+    public void LeavingALevelUnderTheHammerLeavesDrawingOnForTheNext()
+    {
+        Enter("saber");
+        EngineHost.Run(2f);
+        Commands.Draw(World.Stroke("20008", 500));
+        Assert.False(DCGesture.instance.isGestureEnable);
+        Commands.Click("Canvas/GamePlaying/Penal_Pause/Bt_Pause");
+        Commands.Click("Canvas/GamePlaying/Penal_Pause/blackMask/root_pause/back");
+        EngineHost.Run(1f);
+        Assert.Equal("LevelSelect", World.Scene);
+        Monster m = Await(World.OpenLevel(1), x => x.RuneList.Count == 1);
+        Commands.Draw(World.Stroke(m.RuneList[0].RuneType, 500));
+        Assert.Empty(m.RuneList);
+        Assert.Empty(EngineHost.Exceptions);
+    }
+
     [Fact]
     public void ControlRuneDoesNothingWithoutTheSkillOwned()
     {

@@ -7,7 +7,8 @@ using System.Reflection;
 /// 手势识别：记录一笔划线，松手后识别符文，交给当前关卡 GetRune
 /// A straight stroke is named by its direction ("LefttLine", "RightLine", "UpLine", "DownLine"),
 /// any other stroke by the $1 Unistroke Recognizer (Wobbrock, Wilson, Li 2007)
-/// against the SampleGestures_V100 templates, named by the template ID ("10003").
+/// against the SampleGestures_V100 templates, named by the template ID ("10003"); a stroke that scores below MinScore
+/// against every template, or that is closest to a line template without being straight, is no rune.
 /// Points are screen pixels with y growing up, as Input.mousePosition and the templates.
 /// Orientation counts (10005 "Z" and 10008 are the same figure turned by 90 degrees): after the scaling
 /// the points are turned back from the indicative angle, so only the +-45 degree search forgives rotation
@@ -22,6 +23,8 @@ public class DCGesture : MonoBehaviour {
 	const double SquareSize = 250.0;
 	const double AngleRange = 45.0 * Math.PI / 180.0;
 	const double AnglePrecision = 2.0 * Math.PI / 180.0;
+	//best score (1 - distance / half the square's diagonal) below this: no rune
+	const double MinScore = 0.8;
 	//a thin stroke keeps at least this aspect ratio when scaled to the square (a line has no width to scale)
 	const double MinAspect = 0.3;
 	static readonly double Phi = 0.5 * (-1.0 + Math.Sqrt(5.0));
@@ -50,12 +53,6 @@ public class DCGesture : MonoBehaviour {
 	{
 		instance = this;
 		LoadTemplates();
-	}
-
-	void OnDestroy()
-	{
-		if (instance == this)
-			instance = null;
 	}
 
 	public void SetGestureEnable(bool isEnable)
@@ -171,7 +168,7 @@ public class DCGesture : MonoBehaviour {
 
 	/// <summary>
 	/// The name of one stroke: a line name for a straight stroke, otherwise the ID of the closest template.
-	/// null for a tap (path shorter than minLength).
+	/// null for a tap (path shorter than minLength) and for a stroke that is no rune.
 	/// </summary>
 	public static string GetStrokeName(List<Point2D> points, double minLength)
 	{
@@ -182,8 +179,9 @@ public class DCGesture : MonoBehaviour {
 		if (IsStraight(points))
 			return DirectionName(points);
 		string id = Recognize(points);
+		//不直的笔划不算直线
 		if (id == "10001" || id == "10002")
-			return DirectionName(points);
+			return null;
 		return id;
 	}
 
@@ -223,7 +221,7 @@ public class DCGesture : MonoBehaviour {
 		return dy < 0 ? "DownLine" : "UpLine";
 	}
 
-	/// <summary>$1 recogniser: the ID of the closest SampleGestures_V100 template.</summary>
+	/// <summary>$1 recogniser: the ID of the closest SampleGestures_V100 template, null if it scores below MinScore.</summary>
 	static string Recognize(List<Point2D> points)
 	{
 		if (points == null || points.Count < 2 || PathLength(points) <= 0)
@@ -242,7 +240,7 @@ public class DCGesture : MonoBehaviour {
 				bestTemplate = templates[i];
 			}
 		}
-		if (bestTemplate == null)
+		if (bestTemplate == null || 1.0 - best / (0.5 * Math.Sqrt(2.0 * SquareSize * SquareSize)) < MinScore)
 			return null;
 		return bestTemplate.ID;
 	}
