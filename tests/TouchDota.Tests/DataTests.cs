@@ -44,7 +44,7 @@ public class DataTests
             foreach (var m in names.Values)
             {
                 Assert.True(Res.dicMonsterPrefabs.ContainsKey(m.MonsterName), "level" + n + " name " + m.MonsterName);
-                Assert.All(m.Symbols, s => Assert.InRange(s, 10001, 10014));
+                Assert.All(m.Symbols, s => Assert.InRange(s, 1, 14));
             }
             foreach (GameObject boss in ids.Distinct().Select(id => Res.dicMonsterPrefabs[names[id].MonsterName]))
             {

@@ -59,17 +59,19 @@ public class HeroTests
     }
 
     // Hero.psPercent 1: every monster made from now on carries a green rune. The archer's arrow (PS_arrow) stops 6 units from
-    // the hero, so its monster is awaited within reach; the saber's slash (PS_light) misses the walking monster it aims at.
+    // the hero and the robot's mine (PS_mine) falls a second later where its monster was, so their monster is awaited near the
+    // castle, where monsters walk slowly; each waits for a monster walking at the castle, not the thief running to its door.
+    // The saber's slash (PS_light) misses the walking monster it aims at.
     [Theory]
     [InlineData("archer", -1.5f, true)]
     [InlineData("caster", 9f, true)]
-    [InlineData("robot", 9f, true)]
+    [InlineData("robot", -1.5f, true)]
     [InlineData("saber", 9f, false)]   // slash fired; whether it meets its walking monster depends on where it is
     public void GreenRunePopFiresThePassiveSkill(string hero, float reach, bool hitsTheMonster)
     {
         LevelMain level = Enter(hero);
         level.selectHeroScr.psPercent = 1;
-        Monster m = Await(level, x => x.RuneList.Count == 2 && x.RuneList[0].IsSpecialRune && x.RuneList[1].RuneType != x.RuneList[0].RuneType && x.transform.position.x < reach);
+        Monster m = Await(level, x => x.RuneList.Count == 2 && x.RuneList[0].IsSpecialRune && x.RuneList[1].RuneType != x.RuneList[0].RuneType && x.transform.position.x < reach && x.MonsterSpeed > 0);
         Commands.Draw(World.Stroke(m.RuneList[0].RuneType, 500));
         Assert.Single(m.RuneList);
         Assert.True(Active(Kit[hero][3]) > 0);

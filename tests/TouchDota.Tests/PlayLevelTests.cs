@@ -82,4 +82,29 @@ public class PlayLevelTests
         Assert.Equal(2001, save.Level);
         Assert.Empty(EngineHost.Exceptions);
     }
+
+    // Sub-level 1-2 replayed from the same seed and lost twice to the same rune: the save's exceptrune holds its number,
+    // and the next play's monsters carry the dash (rune 1) in its place.
+    [Fact]
+    public void RuneLostToTwiceInARowIsLeftOutOfTheNextPlay()
+    {
+        const int seed = 1;
+        World.Start();
+        UnityEngine.Object.Instantiate(Resources.Load("OtherPrefabs/MSDK")).name = "MSDK";
+        var lost = new List<string>();
+        for (int play = 0; play < 3; play++)
+        {
+            UnityEngine.Random.InitState(seed);
+            LevelMain level = World.OpenLevel(1004);
+            GamePlayer castle = UnityEngine.Object.FindObjectOfType<GamePlayer>();
+            castle.OnEventGameOver += m => lost.Add(m.RuneList[0].RuneType);
+            World.StepUntil(() => castle.HP == 0 || (play == 2 && level.MonsterList.Any(m => Runes(m).Contains(lost[0]))), 45 * 120);
+            Assert.Equal(0, castle.HP);
+        }
+        Assert.Equal(lost[0], lost[1]);
+        Assert.NotEqual("10001", lost[0]);
+        World.Save.ReadeConfigFile();
+        Assert.Equal(int.Parse(lost[0]) - 10000, World.Save.exceptRune);
+        Assert.Empty(EngineHost.Exceptions);
+    }
 }

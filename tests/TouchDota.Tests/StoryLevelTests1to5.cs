@@ -80,7 +80,8 @@ public class StoryLevelTests1to5
         Assert.Equal("1", Commands.Find("Canvas/WinPanelBg/bg_jiesuan/GetCrown/goldText").GetComponent<UnityEngine.UI.Text>().text);
     }
 
-    // Level 1 left alone: the thief jumps out, opens its door at 4/5 of the screen and escapes through it (no crown);
+    // Level 1 left alone: the thief jumps out on the screen, opens its door at 4/5 of the screen, runs to it for some
+    // seconds and escapes through it (no crown);
     // the castle falls and the guide is hidden; "again" reloads Level1 with the monsters 0.1 slower.
     [Fact]
     public void Level1ThiefEscapesThenDefeatAndTheRetryIsSlower()
@@ -91,7 +92,9 @@ public class StoryLevelTests1to5
         Until(() => Object.FindObjectOfType<Boss_daobaozhe_door>() != null);
         Boss_daobaozhe_door door = Object.FindObjectOfType<Boss_daobaozhe_door>();
         Assert.Equal(1920 * 0.8f, 960 + 108 * door.transform.position.x, 1);
+        float opened = Time.time;
         Until(() => !l.MonsterList.Contains(thief));
+        Assert.True(Time.time - opened > 3f);
         Assert.False(thief.IsKilled || l.isGetGrown);
         Assert.True(door.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Close"));
         EngineHost.Run(1.1f);

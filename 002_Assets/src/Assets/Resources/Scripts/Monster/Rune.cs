@@ -22,7 +22,7 @@ public class Rune : MonoBehaviour {
     /// <returns>找到贴图返回 true</returns>
     public bool CreateNormalRune(string runeName, int method)
     {
-        //剧情关卡 (Level2Main 等) 和 Monster.GetRuneNameExceptSpecial 用 1-14 表示符文 10001-10014
+        //关卡表格的 Symbols、剧情关卡 (Level2Main 等) 和 Monster.GetRuneNameExceptSpecial 用 1-14 表示符文 10001-10014
         int id;
         if (int.TryParse(runeName, out id) && id < 10000)
             runeName = (10000 + id).ToString();
