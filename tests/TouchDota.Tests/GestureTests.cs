@@ -46,16 +46,12 @@ public class GestureTests
         Assert.Equal(name, DCGesture.GetStrokeName(stroke, 54));
     }
 
-    // Corners joined eight points a segment: a W-shaped zigzag, closest to the line templates, and a scribble score too low.
+    // Strokes through corners: a W-shaped zigzag, closest to the line templates, and a scribble that scores too low.
     [Theory]
-    [InlineData(new double[] { 500, 700, 600, 1000, 700, 700, 800, 1000, 900, 700, 1000, 1000, 1100, 700, 1200, 1000, 1300, 700 })]
-    [InlineData(new double[] { 600, 300, 1200, 800, 700, 900, 1100, 250, 800, 500, 1300, 600, 650, 650 })]
-    public void AStrokeLikeNoRuneIsNamedNothing(double[] c)
+    [InlineData(new float[] { 500, 700, 600, 1000, 700, 700, 800, 1000, 900, 700, 1000, 1000, 1100, 700, 1200, 1000, 1300, 700 })]
+    [InlineData(new float[] { 600, 300, 1200, 800, 700, 900, 1100, 250, 800, 500, 1300, 600, 650, 650 })]
+    public void AStrokeLikeNoRuneIsNamedNothing(float[] corners)
     {
-        var stroke = new List<Point2D>();
-        for (int i = 0; i + 3 < c.Length; i += 2)
-            for (int k = 0; k < 8; k++)
-                stroke.Add(new Point2D(c[i] + (c[i + 2] - c[i]) * k / 8, c[i + 1] + (c[i + 3] - c[i + 1]) * k / 8));
-        Assert.Null(DCGesture.GetStrokeName(stroke, 54));
+        Assert.Null(DCGesture.GetStrokeName(World.Joined(corners).Select(p => new Point2D(p.x, p.y)).ToList(), 54));
     }
 }

@@ -15,16 +15,7 @@ public class PlayLevelTests
         { "10004", new float[] { 800, 380, 950, 720, 1100, 380 } },       // arch
     };
 
-    static void Draw(string rune)
-    {
-        float[] c = Shapes[rune];
-        var points = new List<Vector3>();
-        for (int i = 0; i + 3 < c.Length; i += 2)
-            for (int k = 0; k < 8; k++)
-                points.Add(new Vector3(c[i] + (c[i + 2] - c[i]) * k / 8f, c[i + 1] + (c[i + 3] - c[i + 1]) * k / 8f, 0));
-        points.Add(new Vector3(c[c.Length - 2], c[c.Length - 1], 0));
-        Commands.Draw(points.ToArray());
-    }
+    static void Draw(string rune) => Commands.Draw(World.Joined(Shapes[rune]));
 
     // level 1 the furthest one open
     static LevelMain Enter(int seed) => World.EnterLevel(1, seed, () => World.Save.ChangeNodeAttribute("level", "number", "1"));
