@@ -136,7 +136,9 @@ public class GUIHelper : QMonoSingleton<GUIHelper>
 				Destroy (penalObj.gameObject);
 			});
 		} else {
-			Destroy (penalObj.gameObject);
+			closeButton.onClick.AddListener (delegate {
+				Destroy (penalObj.gameObject);
+			});
 		}
 	}
 
@@ -161,7 +163,9 @@ public class GUIHelper : QMonoSingleton<GUIHelper>
 				Destroy (penalObj.gameObject);
 			});
 		} else {
-			Destroy (penalObj.gameObject);
+			yesButton.onClick.AddListener (delegate {
+				Destroy (penalObj.gameObject);
+			});
 		}
 	}
 }
