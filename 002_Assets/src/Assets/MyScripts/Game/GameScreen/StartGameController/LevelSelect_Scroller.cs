@@ -307,6 +307,8 @@ public class LevelSelect_Scroller : MonoBehaviour, IEventSystemHandler, IBeginDr
                     currentIndex -= (int)preIndex;
                     if (currentIndex <= 0)
                         currentIndex = 0;
+                    if (!isUnlimitedOpen && currentIndex < 1)
+                        currentIndex = 1;
                 }
             }
             PenalMove(currentIndex);
