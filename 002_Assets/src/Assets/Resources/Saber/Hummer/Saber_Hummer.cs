@@ -95,6 +95,9 @@ public class Saber_Hummer : MonoBehaviour {
         if(animUp.IsName("hummer") && animUp.normalizedTime >= 0.4f)
         {
             hero_saber.anim.SetBool("Skill",false);
+        }
+        else
+        {
             isCanCollect = true;
         }
         DetetionTouch();
