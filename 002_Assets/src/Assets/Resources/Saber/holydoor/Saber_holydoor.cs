@@ -116,6 +116,7 @@ public class Saber_holydoor : MonoBehaviour
 
     private void Destroy()
     {
+        CancelInvoke("Destroy");
         gameObject.SetActive(false);
         ObjectPool.GetInstance().SetObject(name, gameObject);
     }
