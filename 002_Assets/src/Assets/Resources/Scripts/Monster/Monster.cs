@@ -1009,7 +1009,7 @@ public class Monster : MonoBehaviour {
         //从隐藏列表取回符文
         for (int i = 0; i < runeCount; i++)
         {
-            RuneList[i] = saveRuneList[i];
+            RuneList.Insert(i, saveRuneList[i]);
 
         }
         //从隐藏列表移除
@@ -1501,7 +1501,7 @@ public class Monster : MonoBehaviour {
         else if (Method == 5)
         {
             //如果最后一个符文还没往上移时按第五种算法移动，否则按常规方式移动
-            if (!RuneList[RuneList.Count - 1].gameObject.activeSelf)
+            if (RuneList.Count > 0 && !RuneList[RuneList.Count - 1].gameObject.activeSelf)
             {
                 runeTargetList.RemoveAt(i);
                 Mothed_5_Rune(obj);
@@ -1879,7 +1879,7 @@ public class Monster : MonoBehaviour {
         transform.position = Vector3.SmoothDamp(transform.position, specialVec3, ref tempVel, Time.deltaTime * specialSpeed);
         transform.position = Vector3.MoveTowards(transform.position, specialVec3, Time.deltaTime * specialSpeed);
 
-        if (tempVel.y <= 0 && tempVel.y >= 0)
+        if (transform.position == specialVec3)
         {
             isCanSpecialMove = false;
             RestoreSpeed();
