@@ -177,7 +177,10 @@ public class GameResourse
                     dicRuneMehtod2.Clear();
                     dicRuneMehtod3.Clear();
                     dicRuneMehtod4.Clear();
+                    dicRuneTex.Clear();
+                    IsReadRuneTextureObj = false;
                     dicAudio.Clear();
+                    isLoadAudioResourse = false;
                     break;
                 case UnType.BossTable:
                     dicBoss.Clear();
@@ -202,9 +205,13 @@ public class GameResourse
                     dicRuneMehtod2.Clear();
                     dicRuneMehtod3.Clear();
                     dicRuneMehtod4.Clear();
+                    dicRuneSprite.Clear();
+                    dicRuneTex.Clear();
+                    IsReadRuneTextureObj = false;
                     break;
                 case UnType.audio:
                     dicAudio.Clear();
+                    isLoadAudioResourse = false;
                     break;
                 default:
                     break;
@@ -320,7 +327,7 @@ public class GameResourse
             resuiltNeedAB.assetBundle.Unload(false);
             for (int i = 0; i < subAB.Length; i++)
             {
-                subAB[i].Unload(false);
+                if (subAB[i] != null) subAB[i].Unload(false);
             }
 
             IsLoadMonsterPrefabs = true;
@@ -386,7 +393,7 @@ public class GameResourse
             resuiltNeedAB.assetBundle.Unload(false);
             for (int i = 0; i < subAB.Length; i++)
             {
-                subAB[i].Unload(false);
+                if (subAB[i] != null) subAB[i].Unload(false);
             }
             isLoadAudioResourse = true;
         }
@@ -749,7 +756,7 @@ public class GameResourse
         {
             dicBoss.Clear();
         }
-        string path = "Tables/Level" + level + "/level1_boss_table";
+        string path = "Tables/Level" + level + "/level" + level + "_boss_table";
 
         string json =Resources.Load<TextAsset>(path).text;
         JsonData data = JsonMapper.ToObject(json);
