@@ -35,6 +35,8 @@ public class Boss_kulouwang : MonoBehaviour
         IsStartCall = false;
         IsTimerStart = true;
         IsAnimationStart = false;
+        IsStartEffect = false;
+        posList.Clear();
     }
     void Start()
     {
