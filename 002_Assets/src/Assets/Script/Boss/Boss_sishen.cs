@@ -92,7 +92,7 @@ public class Boss_sishen : MonoBehaviour
 
     void OnDisable()
     {
-
+        CancelInvoke();
     }
 
     void EnterHide()
