@@ -45,7 +45,7 @@ public class AssetBundleMgr : QSingleton<AssetBundleMgr>
         UnityEngine.Object[] objArr = needAB.LoadAllAssets(t);
         for (int i = 0; i < subAB.Length; i++)
         {
-            subAB[i].Unload(false);
+            if (subAB[i] != null) subAB[i].Unload(false);
         }
         needAB.Unload(false);
         return objArr;
@@ -80,7 +80,7 @@ public class AssetBundleMgr : QSingleton<AssetBundleMgr>
         resuiltNeedAB.assetBundle.Unload(false);
         for (int i = 0; i < subAB.Length; i++)
         {
-            subAB[i].Unload(false);
+            if (subAB[i] != null) subAB[i].Unload(false);
         }
         if (Func != null)
         {
