@@ -125,5 +125,7 @@ public class Word_Change : MonoBehaviour
     public void SetKeepTime(float t)
     {
         wordTime = t;
+        wordSpeed = wordDistance / wordTime;
+        wordChangeSpeed = 1/wordTime*2;
     }
 }
