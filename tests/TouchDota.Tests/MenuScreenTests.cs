@@ -312,10 +312,11 @@ public class MenuScreenTests
     [Fact]
     public void SaveOfAnotherVersionIsRebuilt()
     {
-        string dir = Open("LevelStart", "gold", "", "500", "userID", "ver", "1.02");
+        string dir = Open("LevelStart", "gold", "", "500", "hero", "usehero", "robot", "userID", "ver", "1.02");
         dir = NextRun(dir);
         Assert.Equal(500, World.Save.Golds);
         Assert.Contains("ver=\"1.03\"", Decoded(dir, "PlayerData_yk"));
         Assert.Contains("<gold>500</gold>", Decoded(dir, "PlayerData_yk"));
+        Assert.Contains("usehero=\"robot\"", Decoded(dir, "PlayerData_yk"));
     }
 }

@@ -373,7 +373,7 @@ public class XmlHelper {
 
 		//3.2英雄元素
 		XmlElement eHero = xmldoc.CreateElement("hero");
-		eHero.SetAttribute("usehero","archer");
+		eHero.SetAttribute("usehero",useHero);
 		root.AppendChild(eHero);
 		eHero.AppendChild(CreateHeroInfoXmlElement(xmldoc,"archer"));
 		eHero.AppendChild(CreateHeroInfoXmlElement(xmldoc,"caster"));
@@ -381,7 +381,7 @@ public class XmlHelper {
 		eHero.AppendChild(CreateHeroInfoXmlElement(xmldoc,"saber"));
 		//3.3宠物元素
 		XmlElement ePets = xmldoc.CreateElement("pets");
-		ePets.SetAttribute("usepet",string.Empty);
+		ePets.SetAttribute("usepet",usePet);
 		root.AppendChild(ePets);
 		//这里添加宠物
 		ePets.AppendChild(CreatePetInfo(xmldoc,"dragon"));
@@ -1076,7 +1076,7 @@ public class XmlHelper {
 		XmlNode rnode = ReSearchNode(root,node);
 		if(rnode.Name=="level")
 		{
-			rnode.InnerText = param;
+			((XmlElement)rnode).SetAttribute("number",param);
 			_level = int.Parse(param);
 		}
 		else if(rnode.Name=="gold")
@@ -1259,6 +1259,8 @@ public class XmlHelper {
 		_golds = 0;
 		_level = 1003;
 		_money = 0;
+		useHero = "archer";
+		usePet = string.Empty;
 		exceptRune = -1;
 		lastDieRune = 0;//记录下上次死亡时的符文，重玩的时候需要生成这个类型的符文
 		lastRuneDieTimes = 0;//死亡次数，用于次数累加记录，当满足特定次数时问题会变化，若出现类型的符文还是这个类型，则重进当前关卡，直到出现其他类型，再回复
