@@ -68,6 +68,8 @@ public class Robot_ji : MonoBehaviour
 	void OnDisable()
 	{
 		psObj.SetActive (false);
+		comboList.Clear();
+		runeNameList.Clear();
 	}
 	void OnTriggerEnter(Collider other)
 	{
