@@ -125,6 +125,8 @@ public class PS_mine : MonoBehaviour
 	void OnDisable()
 	{
 		effectMonsterList.Clear ();
+		comboList.Clear ();
+		runeNameList.Clear ();
 		if (boomEffect) 
 		{
 			boomEffect.SetActive (false);
