@@ -52,6 +52,8 @@ public class PS_thunder : MonoBehaviour
 	void Destroy()
 	{
         effectList.Clear();
+		comboList.Clear();
+		runeNameList.Clear();
 		this.gameObject.SetActive (false);
 		ObjectPool.GetInstance ().SetObject (this.gameObject.name, this.gameObject);
 	}
