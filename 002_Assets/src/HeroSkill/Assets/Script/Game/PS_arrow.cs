@@ -43,6 +43,8 @@ public class PS_arrow : MonoBehaviour
         boxcoll.enabled = true;
         transform.rotation = initRotation;
         angle = 0;
+        comboList.Clear();
+        runeNameList.Clear();
     }
 
     void Start()
