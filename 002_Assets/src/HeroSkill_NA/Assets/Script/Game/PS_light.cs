@@ -77,6 +77,8 @@ public class PS_light : MonoBehaviour {
     {
         posList.Clear();
         effectIDList.Clear();
+        comboList.Clear();
+        runeNameList.Clear();
         effectObj = null;
         foreach (TrailRenderer tr in trailRender)
         {
