@@ -81,7 +81,7 @@ public class StoryLevelTests1to5
     }
 
     // Level 1 left alone: the thief jumps out on the screen, opens its door at 4/5 of the screen, runs to it for some
-    // seconds and escapes through it (no crown);
+    // seconds and escapes through it, its door closing once (no crown);
     // the castle falls and the guide is hidden; "again" reloads Level1 with the monsters 0.1 slower.
     [Fact]
     public void Level1ThiefEscapesThenDefeatAndTheRetryIsSlower()
@@ -99,6 +99,7 @@ public class StoryLevelTests1to5
         Assert.True(door.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Close"));
         EngineHost.Run(1.1f);
         Assert.False(door.gameObject.activeSelf);
+        Assert.Single(Object.FindObjectsOfType<Effect_Controller>(), e => e.name == "daobaozhe_door_xiaoshi");
 
         Until(() => World.Shown("Canvas/FailPanel"));
         Assert.False(World.Shown("Canvas_Guide"));

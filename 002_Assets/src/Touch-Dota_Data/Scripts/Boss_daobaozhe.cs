@@ -76,6 +76,8 @@ public class Boss_daobaozhe : MonoBehaviour {
 			}
 			if (transform.position.y >= doorPos.y) {
 				doorObjClone.GetComponent<Boss_daobaozhe_door> ().CloseDoor ();
+				doorObjClone = null;
+				isJumpIntoDoor = false;
 				monster.IsDie = true;
 				monster.IsNeedDestroy = true;
 				monster.IsKilled = false;
