@@ -164,6 +164,10 @@ public class Boss_bianxingjingang: MonoBehaviour
         isHummerAttack = false;
         hummerExitNum = 0;
         smallSawCounter = smallSawCount;
+        gunCounter = 0;
+        recycleSmallSaw = 0;
+        hObjList.Clear();
+        gObjList.Clear();
 
         isStartCollectGun = false;
 
