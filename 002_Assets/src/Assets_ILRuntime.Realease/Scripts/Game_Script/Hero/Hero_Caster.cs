@@ -69,6 +69,8 @@ public class Caster_LightBeam : MonoBehaviour
 	void OnDisable()
     {
         transform .rotation = origQua;
+        comboList.Clear();
+        runeNameList.Clear();
     }
     void Move()
     {
