@@ -63,7 +63,7 @@ public class Boss_yezhuwang : MonoBehaviour {
 		}
 	}
 
-    void Update_RENRONOR()
+    void Update_Old()
     {
         if(isAllActivity)
         {
@@ -151,7 +151,7 @@ public class Boss_yezhuwang : MonoBehaviour {
 		monsterScr.RuneResetPos ();
 	}
 
-	void ReStart_RENRONOR() {
+	void ReStart_Old() {
 		monsterScr.isInvincible = false;
 		monsterScr.PlayAudioSource ("yezhuw_run",false, 1.0f);
 		monsterScr.UnRuneLock (0, rUnlockNum, 0);
