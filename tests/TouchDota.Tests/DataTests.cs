@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Issue 4: the shipped data (tables and prefabs) as the loading screen and the battle code read them.
+// The shipped data (tables and prefabs) as the loading screen and the battle code read them.
 public class DataTests
 {
     static GameResourse Res { get { return GameResourse.GetInstance(); } }

@@ -58,6 +58,6 @@ public class MenuPathTests
         World.Start("PlayerController");
         EngineHost.Step();
         Commands.Key(KeyCode.W);
-        Assert.Equal(5f / 45f, Commands.Find("Player").transform.position.z, 3);
+        Assert.Equal(5f * EngineHost.FrameTime, Commands.Find("Player").transform.position.z, 3);
     }
 }

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Each menu screen played as a player would, through the host's scene table and commands (issue 10).
+// Each menu screen played as a player would, through the host's scene table and commands.
 public class MenuScreenTests
 {
     static string TextAt(string path) { return Commands.Find(path).GetComponent<Text>().text; }

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The slips of issue 8, each through the path that shows it.
+// The slips mended in the game's code, each through the path that shows it.
 public class SlipTests
 {
     // Sub-level 1-2 (1004) plays in LevelNight: night music; each castle hit flashes it red and back; the third hit

@@ -91,7 +91,7 @@ public class StoryLevelTests1to5
         Monster thief = Named(l, "2boss_daobaozhe");
         Until(() => Object.FindObjectOfType<Boss_daobaozhe_door>() != null);
         Boss_daobaozhe_door door = Object.FindObjectOfType<Boss_daobaozhe_door>();
-        Assert.Equal(1920 * 0.8f, 960 + 108 * door.transform.position.x, 1);
+        Assert.Equal(Screen.width * 0.8f, Camera.main.WorldToScreenPoint(door.transform.position).x, 1);
         float opened = Time.time;
         Until(() => !l.MonsterList.Contains(thief));
         Assert.True(Time.time - opened > 3f);
