@@ -130,8 +130,7 @@ namespace UnityEngine
                 {
                     if (mb.m_Started || !mb.m_OnEnabled || mb.m_Destroyed) continue;
                     mb.m_Started = true;
-                    object r = Message(mb, "Start");
-                    if (r is IEnumerator e) StartCoroutine(mb, e, "Start");
+                    if (Message(mb, "Start") is IEnumerator e) StartCoroutine(mb, e, "Start");
                 }
             }
         }
@@ -187,8 +186,7 @@ namespace UnityEngine
             {
                 if (c is Animator animator && !go.activeInHierarchy) animator.ResetOnDisable();
                 if (!(c is MonoBehaviour mb) || mb.m_Destroyed || !behaviours.Contains(mb)) continue;
-                bool active = go.activeInHierarchy;
-                if (active && !mb.m_Awoken) { mb.m_Awoken = true; Message(mb, "Awake"); }
+                if (go.activeInHierarchy && !mb.m_Awoken) { mb.m_Awoken = true; Message(mb, "Awake"); }
                 bool on = go.activeInHierarchy && mb.enabled && mb.m_Awoken && !mb.m_Destroyed;
                 if (on && !mb.m_OnEnabled) { mb.m_OnEnabled = true; Message(mb, "OnEnable"); }
                 else if (!on && mb.m_OnEnabled) { mb.m_OnEnabled = false; Message(mb, "OnDisable"); }
@@ -277,9 +275,8 @@ namespace UnityEngine
                 catch (Exception e) { Debug.LogException(e); c.Done = true; return; }
                 if (c.Done) return;
                 if (!moved) { c.Stack.Pop(); continue; }
-                object y = top.Current;
                 c.WaitFrame = frameCount;
-                switch (y)
+                switch (top.Current)
                 {
                     case WaitForSeconds w: c.Until = Time.time + w.m_Seconds; return;
                     case WaitForEndOfFrame _: c.EndOfFrame = true; return;

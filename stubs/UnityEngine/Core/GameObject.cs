@@ -136,8 +136,7 @@ namespace UnityEngine
         // Lookups: an object the scene does not hold is a blank placeholder, made on first lookup and kept.
         public static GameObject Find(string name)
         {
-            string path = name.TrimStart('/');
-            string[] parts = path.Split(new[] { '/' }, 2);
+            string[] parts = name.TrimStart('/').Split(new[] { '/' }, 2);
             bool anyInactive = false;
             foreach (GameObject root in EngineHost.Roots())
             {
@@ -157,8 +156,7 @@ namespace UnityEngine
         }
         public static GameObject FindGameObjectWithTag(string tag)
         {
-            GameObject found = FindGameObjectsWithTag(tag).FirstOrDefault();
-            return found ?? new GameObject(tag) { tag = tag };
+            return FindGameObjectsWithTag(tag).FirstOrDefault() ?? new GameObject(tag) { tag = tag };
         }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {

@@ -111,8 +111,7 @@ namespace UnityEngine
             }
             foreach (Transform child in src.transform.m_Children.ToArray())
             {
-                GameObject cg = CopyTree(child.gameObject, map);
-                cg.transform.SetParentRaw(go.transform);
+                CopyTree(child.gameObject, map).transform.SetParentRaw(go.transform);
             }
             return go;
         }

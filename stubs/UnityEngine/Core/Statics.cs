@@ -97,8 +97,7 @@ namespace UnityEngine
                     Camera c = go.GetComponent<Camera>();
                     if (c != null && c.enabled) return c;
                 }
-                var placeholder = new GameObject("Main Camera") { tag = "MainCamera" };
-                return placeholder.GetComponent<Camera>();
+                return new GameObject("Main Camera") { tag = "MainCamera" }.GetComponent<Camera>();
             }
         }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
