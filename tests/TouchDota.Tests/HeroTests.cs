@@ -185,8 +185,7 @@ public class HeroTests
     [InlineData("saber")]
     public void SecondCastBeforeTheCooldownDoesNothing(string hero)
     {
-        LevelMain level = Enter(hero);
-        Hero h = level.selectHeroScr;
+        Hero h = Enter(hero).selectHeroScr;
         Commands.Draw(World.Stroke(Kit[hero][0], 500));
         EngineHost.Run(12f);
         Assert.Equal(0, Active(Kit[hero][4]));

@@ -12,8 +12,7 @@ public class SlipTests
     [Fact]
     public void NightSubLevelPlaysNightMusicFlashesTheCastleAndRemembersTheKillingRune()
     {
-        LevelMain level = World.EnterLevel(1004, 1);
-        Assert.Equal("level_night", level.GetComponent<AudioSource>().clip.name);
+        Assert.Equal("level_night", World.EnterLevel(1004, 1).GetComponent<AudioSource>().clip.name);
         GamePlayer castle = Object.FindObjectOfType<GamePlayer>();
         string rune = null;
         castle.OnEventGameOver += m => rune = m.RuneList[0].RuneType;

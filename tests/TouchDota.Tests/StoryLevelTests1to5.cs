@@ -107,8 +107,7 @@ public class StoryLevelTests1to5
         EngineHost.Run(3f);
         Assert.Equal("Level1", World.Scene);
         Assert.Equal(0.9f, TouchDotaConfig.allSpeed, 3);
-        Monster first = TouchDotaConfig.GetCurrentLevel().MonsterList[0];
-        Assert.Equal(200 * 0.005f * 0.9f, first.SaveMonsterSpeed, 3);
+        Assert.Equal(200 * 0.005f * 0.9f, TouchDotaConfig.GetCurrentLevel().MonsterList[0].SaveMonsterSpeed, 3);
         Assert.Empty(EngineHost.Exceptions);
     }
 

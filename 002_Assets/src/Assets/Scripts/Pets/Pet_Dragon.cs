@@ -33,8 +33,7 @@ public class Pet_Dragon : Pets
     public override void SetOnPos()
     {
         gameObject.SetActive(true);
-        LevelMain level = TouchDotaConfig.GetCurrentLevel();
-        transform.position = level.heroPosParent.transform.position + posOffset;
+        transform.position = TouchDotaConfig.GetCurrentLevel().heroPosParent.transform.position + posOffset;
         IsStopAll = false;
         attackTimer = attackTime;
     }

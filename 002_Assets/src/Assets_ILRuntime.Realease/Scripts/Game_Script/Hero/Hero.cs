@@ -201,7 +201,6 @@ public class Hero : MonoBehaviour
     /// </summary>
     protected bool IsCanBeAttacked(Monster mon)
     {
-        LevelMain level = TouchDotaConfig.GetCurrentLevel();
-        return mon && !mon.IsDie && !mon.isInvincible && mon.transform.position.x <= level.screenRangeMax.x;
+        return mon && !mon.IsDie && !mon.isInvincible && mon.transform.position.x <= TouchDotaConfig.GetCurrentLevel().screenRangeMax.x;
     }
 }

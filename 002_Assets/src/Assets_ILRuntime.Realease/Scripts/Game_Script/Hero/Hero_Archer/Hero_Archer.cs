@@ -55,8 +55,7 @@ public class Hero_Archer : Hero
         LevelMain level = TouchDotaConfig.GetCurrentLevel();
         Vector3 pos = new Vector3(level.screenRangeMax.x * 0.5f, level.screenRangeMax.y * 0.5f, level.MonsterCreater_land.transform.position.z);
         GameObject obj = ObjectPool.GetInstance().GetObject("archer_feng", pos, Quaternion.identity, ObjectPool.PrefabType.Effect);
-        WildWind wind = obj.GetComponent<WildWind>();
-        wind.ControlSkillKeepTime = ControlSkillKeepTime;
+        obj.GetComponent<WildWind>().ControlSkillKeepTime = ControlSkillKeepTime;
         obj.SetActive(true);
     }
 
